@@ -1,0 +1,11 @@
+namespace Ident.ResultExplorer.Events.SettingsExport
+{
+    using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+
+    /// <summary>
+    /// This event is raised after the Settings-Export has been completed.
+    /// </summary>
+    public class SettingsExportCompletedEvent : AsyncServiceCompletedEvent<SettingsExportCompletedArgs>
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace Ident.ResultExplorer.Events.SupportPackage
+{
+    using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+
+    /// <summary>
+    /// This event is raised after the Creation of the SupportPackage has been completed.
+    /// </summary>
+    public class SupportPackageCompletedEvent : AsyncServiceCompletedEvent<SupportPackageCompletedArgs>
+    {
+    }
+}
