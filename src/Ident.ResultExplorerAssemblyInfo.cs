@@ -20,10 +20,11 @@ namespace Ident.ResultExplorer
     using Ident.ResultExplorer.Services.SupportPackage;
 
     using Microsoft.Practices.Composite.Modularity;
-    using Microsoft.Practices.Unity;
+    using Unity;
+    using Unity.Lifetime;
 
-    using Qiagen.ApplicationFramework.Presentation.Dialogs;
-    using Qiagen.ApplicationFramework.Presentation.Utility;
+    using Ralsatra.ApplicationFramework.Presentation.Dialogs;
+    using Ralsatra.ApplicationFramework.Presentation.Utility;
 
     /// <summary>
     /// Bootstrapper for the ResultExplorer module

@@ -1,11 +1,11 @@
 using System;
 using System.Globalization;
 using System.Windows.Data;
-using Ident.ResultExplorer.Resources.Labels;
-using Ident.ResultExplorer.Resources.Messages;
+using static Ident.ResultExplorer.Resources.Labels;
+using static Ident.ResultExplorer.Resources.Messages;
 using Ident.Infrastructure.TransferObjects;
 using Ident.ObjectModel.DataTypes;
-using Qiagen.ApplicationFramework.Internationalization;
+using Ralsatra.ApplicationFramework.Internationalization;
 
 namespace Ident.ResultExplorer.Converter
 {
@@ -33,7 +33,7 @@ namespace Ident.ResultExplorer.Converter
             {
                 // The lock owner's user name is formatted into the message so the user can see who
                 // holds the lock.
-                return new QiagenMessage(MessageKeys.AssayFilter_AssayLocked, assay.LockOwnerUserName).ToStringUI();
+                return new RalsatraMessage(MessageKeys.AssayFilter_AssayLocked, assay.LockOwnerUserName).ToStringUI();
             }
 
             if (assay.Status == AssayStatus.Imported)

@@ -1,7 +1,7 @@
 namespace Ident.ResultExplorer.Dialogs
 {
     using System.Diagnostics.CodeAnalysis;
-    using Qiagen.ApplicationFramework.Presentation.MVVM;
+    using Ralsatra.ApplicationFramework.Presentation.MVVM;
 
     /// <summary>
     /// This class is a MVVM view that visualizes the Approval environment.

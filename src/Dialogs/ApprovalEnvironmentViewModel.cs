@@ -5,10 +5,10 @@ namespace Ident.ResultExplorer.Dialogs
     using Ident.ObjectModel.DataTypes;
     using Microsoft.Practices.Composite.Events;
     using Microsoft.Practices.Composite.Regions;
-    using Microsoft.Practices.Unity;
-    using Qiagen.ApplicationFramework.Foundation.Security;
-    using Qiagen.ApplicationFramework.Foundation.Utility.Collections;
-    using Qiagen.ApplicationFramework.Presentation.MVVM;
+    using Unity;
+    using Ralsatra.ApplicationFramework.Foundation.Security;
+    using Ralsatra.ApplicationFramework.Foundation.Utility.Collections;
+    using Ralsatra.ApplicationFramework.Presentation.MVVM;
 
     /// <summary>
     /// This class is a MVVM view model that represents the Approval environment.
@@ -76,9 +76,9 @@ namespace Ident.ResultExplorer.Dialogs
         /// <summary>
         /// Gets the filter default release statuses.
         /// </summary>
-        protected override IQiagenObservableList<AssayReleaseStatus> GetFilterDefaultReleaseStatuses()
+        protected override IRalsatraObservableList<AssayReleaseStatus> GetFilterDefaultReleaseStatuses()
         {
-            return new QiagenObservableList<AssayReleaseStatus>(new[] { AssayReleaseStatus.FullyApproved, AssayReleaseStatus.Ready, AssayReleaseStatus.Rejected });
+            return new RalsatraObservableList<AssayReleaseStatus>(new[] { AssayReleaseStatus.FullyApproved, AssayReleaseStatus.Ready, AssayReleaseStatus.Rejected });
         }
     }
 }

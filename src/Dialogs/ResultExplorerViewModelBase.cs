@@ -7,7 +7,7 @@ namespace Ident.ResultExplorer.Dialogs
 
     using Microsoft.Practices.Composite.Events;
     using Microsoft.Practices.Composite.Presentation.Events;
-    using Microsoft.Practices.Unity;
+    using Unity;
 
     using Ralsatra.ApplicationFramework.Foundation.Utility.Collections;
     using Ralsatra.ApplicationFramework.Presentation.Dialogs;
@@ -51,7 +51,7 @@ namespace Ident.ResultExplorer.Dialogs
         protected abstract IRalsatraObservableList<AssayReleaseStatus> GetFilterDefaultReleaseStatuses();
 
         #region Constructor
-        protected ResultExplorerViewModelBase(Microsoft.Practices.Unity.IUnityContainer container,
+        protected ResultExplorerViewModelBase(Unity.IUnityContainer container,
                                     IEventAggregator eventAggregator,
                                     ISessionController sessionController)
             : base(container)

@@ -2,7 +2,7 @@ namespace Ident.ResultExplorer.Dialogs
 {
     using System.Diagnostics.CodeAnalysis;
     using Ident.ObjectModel.Plugin;
-    using Qiagen.ApplicationFramework.Presentation.MVVM;
+    using Ralsatra.ApplicationFramework.Presentation.MVVM;
 
     /// <summary>
     /// This class is a MVVM view to visualize detailed information about an assay tab.

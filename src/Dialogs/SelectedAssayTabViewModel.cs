@@ -8,15 +8,15 @@ namespace Ident.ResultExplorer.Dialogs
     using Ident.Infrastructure.TransferObjects;
     using Ident.ObjectModel.Experiments;
     using Ident.ObjectModel.Profiles.Assay;
-    using Ident.ResultExplorer.Resources.ErrorMessages;
-    using Ident.ResultExplorer.Resources.Labels;
+    using static Ident.ResultExplorer.Resources.ErrorMessages;
+    using static Ident.ResultExplorer.Resources.Labels;
     using Ident.ResultExplorer.Services;
     using Microsoft.Practices.Composite.Events;
-    using Microsoft.Practices.Unity;
-    using Qiagen.ApplicationFramework.Foundation.Security;
-    using Qiagen.ApplicationFramework.Internationalization;
-    using Qiagen.ApplicationFramework.Presentation.Dialogs;
-    using Qiagen.ApplicationFramework.Presentation.MVVM;
+    using Unity;
+    using Ralsatra.ApplicationFramework.Foundation.Security;
+    using Ralsatra.ApplicationFramework.Internationalization;
+    using Ralsatra.ApplicationFramework.Presentation.Dialogs;
+    using Ralsatra.ApplicationFramework.Presentation.MVVM;
 
     /// <summary>
     /// This class is a MVVM view model to visualize detailed information about an assay tab.
@@ -152,7 +152,7 @@ namespace Ident.ResultExplorer.Dialogs
             else
             {
                 var dialog = this.Container.Resolve<IErrorDialogViewModel>();
-                var errorMessage = new QiagenMessage(MessageKeys.Approval_NoMatchingAssayProfileForExperiment_msg);
+                var errorMessage = new RalsatraMessage(MessageKeys.Approval_NoMatchingAssayProfileForExperiment_msg);
                 dialog.ShowError(errorMessage, Labels.Approval_MissingAssayProfile_lbl);
             }
         }
@@ -240,7 +240,7 @@ namespace Ident.ResultExplorer.Dialogs
         /// <param name="sessionStateChangedEventArgument">The session state changed event argument.</param>
         private void OnSessionStateChanged(SessionStateChangedEventArgument sessionStateChangedEventArgument)
         {
-            if (sessionStateChangedEventArgument.State == QiagenSessionState.LoggedOut)
+            if (sessionStateChangedEventArgument.State == RalsatraSessionState.LoggedOut)
             {
                 if (this.pluginPlotsAndResultsViewModel != null && this.pluginPlotsAndResultsViewModel.CanDeactivate)
                 {

@@ -419,109 +419,109 @@ namespace Ident.ResultExplorer.Resources {
         
         public class MessageKeys {
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _approvalNoMatchingAssayProfileForExperimentMsg;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _approvalNoMatchingAssayProfileForExperimentMsg;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _archiveAssayClosedMsg;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _archiveAssayClosedMsg;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _archiveExperimentRemovedAssayClosedMsg;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _archiveExperimentRemovedAssayClosedMsg;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _archiveExperimentRemovedMsg;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _archiveExperimentRemovedMsg;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _assayFilterCopyError;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _assayFilterCopyError;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _assayFilterResultEnvironmentNotSupportedMsg;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _assayFilterResultEnvironmentNotSupportedMsg;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _assayFilterResultViewModelFailedToDeleteAssays;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _assayFilterResultViewModelFailedToDeleteAssays;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationAssaySelectionEmpty;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationAssaySelectionEmpty;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationAssayStatusSelection;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationAssayStatusSelection;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationCyclerSerialNumberEmpty;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationCyclerSerialNumberEmpty;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationCyclerSerialNumberTooLong;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationCyclerSerialNumberTooLong;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationEndDateEmpty;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationEndDateEmpty;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationEndDateTooEarly;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationEndDateTooEarly;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationExperimentNameEmpty;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationExperimentNameEmpty;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationExperimentNameTooLong;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationExperimentNameTooLong;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationOperatorEmpty;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationOperatorEmpty;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationSampleIdEmpty;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationSampleIdEmpty;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationSampleIdTooLong;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationSampleIdTooLong;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationStartDateEmpty;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationStartDateEmpty;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationStartDateLaterThanEndDate;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationStartDateLaterThanEndDate;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationStartDateTooEarly;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationStartDateTooEarly;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationTooManySampleIds;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _assayFilterValidationTooManySampleIds;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _assayFilterViewModelExperimentDeleteFailure;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _assayFilterViewModelExperimentDeleteFailure;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _assayFilterViewModelExperimentDeleteFailureReason;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _assayFilterViewModelExperimentDeleteFailureReason;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _experimentImportServiceApplicationModeMismatch;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _experimentImportServiceApplicationModeMismatch;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _experimentImportServiceImportFailedAssayProfileNotInDatabase;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _experimentImportServiceImportFailedAssayProfileNotInDatabase;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _experimentImportServiceImportFailedExceptionOccured;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _experimentImportServiceImportFailedExceptionOccured;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _persistenceErrorMsg;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _persistenceErrorMsg;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _rgamExperimentExportErrorMsg;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _rgamExperimentExportErrorMsg;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _supportPackageReportError;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _supportPackageReportError;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _supportPackageCreationFailure;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _supportPackageCreationFailure;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _supportPackageLogFileError;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _supportPackageLogFileError;
             
             static MessageKeys() {
-                _approvalNoMatchingAssayProfileForExperimentMsg = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.Approval_NoMatchingAssayProfileForExperiment_msg, 390022);
-                _archiveAssayClosedMsg = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.Archive_AssayClosed_msg, 390019);
-                _archiveExperimentRemovedAssayClosedMsg = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.Archive_ExperimentRemoved_AssayClosed_msg, 390018);
-                _archiveExperimentRemovedMsg = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.Archive_ExperimentRemoved_msg, 390017);
-                _assayFilterCopyError = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterCopyError, 390054);
-                _assayFilterResultEnvironmentNotSupportedMsg = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterResult_EnvironmentNotSupported_msg, 390026);
-                _assayFilterResultViewModelFailedToDeleteAssays = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterResultViewModel_FailedToDeleteAssays, 390009);
-                _assayFilterValidationAssaySelectionEmpty = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_AssaySelectionEmpty, 390000);
-                _assayFilterValidationAssayStatusSelection = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_AssayStatusSelection, 390034);
-                _assayFilterValidationCyclerSerialNumberEmpty = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_CyclerSerialNumberEmpty, 390001);
-                _assayFilterValidationCyclerSerialNumberTooLong = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_CyclerSerialNumberTooLong, 390002);
-                _assayFilterValidationEndDateEmpty = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_EndDateEmpty, 390003);
-                _assayFilterValidationEndDateTooEarly = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_EndDateTooEarly, 390004);
-                _assayFilterValidationExperimentNameEmpty = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_ExperimentNameEmpty, 390005);
-                _assayFilterValidationExperimentNameTooLong = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_ExperimentNameTooLong, 390006);
-                _assayFilterValidationOperatorEmpty = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_OperatorEmpty, 390007);
-                _assayFilterValidationSampleIdEmpty = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_SampleIDEmpty, 390008);
-                _assayFilterValidationSampleIdTooLong = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_SampleIdTooLong, 390011);
-                _assayFilterValidationStartDateEmpty = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_StartDateEmpty, 390012);
-                _assayFilterValidationStartDateLaterThanEndDate = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_StartDateLaterThanEndDate, 390013);
-                _assayFilterValidationStartDateTooEarly = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_StartDateTooEarly, 390014);
-                _assayFilterValidationTooManySampleIds = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_TooManySampleIds, 390015);
-                _assayFilterViewModelExperimentDeleteFailure = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterViewModel_ExperimentDeleteFailure, 390023);
-                _assayFilterViewModelExperimentDeleteFailureReason = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterViewModel_ExperimentDeleteFailureReason, 390010);
-                _experimentImportServiceApplicationModeMismatch = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.ExperimentImportService_ApplicationMode_Mismatch, 390024);
-                _experimentImportServiceImportFailedAssayProfileNotInDatabase = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.ExperimentImportService_ImportFailed_AssayProfileNotInDatabase, 390021);
-                _experimentImportServiceImportFailedExceptionOccured = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.ExperimentImportService_ImportFailed_ExceptionOccured, 390016);
-                _persistenceErrorMsg = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.PersistenceError_Msg, 390066);
-                _rgamExperimentExportErrorMsg = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.RGAMExperimentExportError_Msg, 390065);
-                _supportPackageReportError = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.SupportPackage_Report_Error, 390039);
-                _supportPackageCreationFailure = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.SupportPackageCreationFailure, 390040);
-                _supportPackageLogFileError = new Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.SupportPackageLogFileError, 390052);
+                _approvalNoMatchingAssayProfileForExperimentMsg = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.Approval_NoMatchingAssayProfileForExperiment_msg, 390022);
+                _archiveAssayClosedMsg = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.Archive_AssayClosed_msg, 390019);
+                _archiveExperimentRemovedAssayClosedMsg = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.Archive_ExperimentRemoved_AssayClosed_msg, 390018);
+                _archiveExperimentRemovedMsg = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.Archive_ExperimentRemoved_msg, 390017);
+                _assayFilterCopyError = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterCopyError, 390054);
+                _assayFilterResultEnvironmentNotSupportedMsg = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterResult_EnvironmentNotSupported_msg, 390026);
+                _assayFilterResultViewModelFailedToDeleteAssays = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterResultViewModel_FailedToDeleteAssays, 390009);
+                _assayFilterValidationAssaySelectionEmpty = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_AssaySelectionEmpty, 390000);
+                _assayFilterValidationAssayStatusSelection = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_AssayStatusSelection, 390034);
+                _assayFilterValidationCyclerSerialNumberEmpty = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_CyclerSerialNumberEmpty, 390001);
+                _assayFilterValidationCyclerSerialNumberTooLong = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_CyclerSerialNumberTooLong, 390002);
+                _assayFilterValidationEndDateEmpty = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_EndDateEmpty, 390003);
+                _assayFilterValidationEndDateTooEarly = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_EndDateTooEarly, 390004);
+                _assayFilterValidationExperimentNameEmpty = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_ExperimentNameEmpty, 390005);
+                _assayFilterValidationExperimentNameTooLong = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_ExperimentNameTooLong, 390006);
+                _assayFilterValidationOperatorEmpty = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_OperatorEmpty, 390007);
+                _assayFilterValidationSampleIdEmpty = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_SampleIDEmpty, 390008);
+                _assayFilterValidationSampleIdTooLong = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_SampleIdTooLong, 390011);
+                _assayFilterValidationStartDateEmpty = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_StartDateEmpty, 390012);
+                _assayFilterValidationStartDateLaterThanEndDate = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_StartDateLaterThanEndDate, 390013);
+                _assayFilterValidationStartDateTooEarly = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_StartDateTooEarly, 390014);
+                _assayFilterValidationTooManySampleIds = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterValidation_TooManySampleIds, 390015);
+                _assayFilterViewModelExperimentDeleteFailure = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterViewModel_ExperimentDeleteFailure, 390023);
+                _assayFilterViewModelExperimentDeleteFailureReason = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.AssayFilterViewModel_ExperimentDeleteFailureReason, 390010);
+                _experimentImportServiceApplicationModeMismatch = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.ExperimentImportService_ApplicationMode_Mismatch, 390024);
+                _experimentImportServiceImportFailedAssayProfileNotInDatabase = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.ExperimentImportService_ImportFailed_AssayProfileNotInDatabase, 390021);
+                _experimentImportServiceImportFailedExceptionOccured = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.ExperimentImportService_ImportFailed_ExceptionOccured, 390016);
+                _persistenceErrorMsg = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.PersistenceError_Msg, 390066);
+                _rgamExperimentExportErrorMsg = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.RGAMExperimentExportError_Msg, 390065);
+                _supportPackageReportError = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.SupportPackage_Report_Error, 390039);
+                _supportPackageCreationFailure = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.SupportPackageCreationFailure, 390040);
+                _supportPackageLogFileError = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ResourceNames.SupportPackageLogFileError, 390052);
             }
             
             /// <summary>
             ///   Looks up a localized string similar to The selected experiment defines assay profile &apos;{0}&apos;. An assay profile with the same name could not be found.\n\nPlease contact your local dealer or Technical Support for assistance..
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey Approval_NoMatchingAssayProfileForExperiment_msg {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey Approval_NoMatchingAssayProfileForExperiment_msg {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._approvalNoMatchingAssayProfileForExperimentMsg;
                 }
@@ -530,7 +530,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to The assay to which the selected experiment belongs has been closed. Therefore, the experiment has been moved from the Review view to the Completed Assay view.\n\nTo finish processing the assay, view or print data.\n\nTo open the assay containing the moved experiment for review, assemble the adjacent range of experiments.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey Archive_AssayClosed_msg {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey Archive_AssayClosed_msg {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._archiveAssayClosedMsg;
                 }
@@ -539,7 +539,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to The experiment has been removed and the assay in which the experiment resided has been closed.\n\nUse the Completed Assays view to process/review the removed experiment.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey Archive_ExperimentRemoved_AssayClosed_msg {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey Archive_ExperimentRemoved_AssayClosed_msg {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._archiveExperimentRemovedAssayClosedMsg;
                 }
@@ -548,7 +548,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to The experiment has been removed from the assay.\n\nUse the Completed Assays view to process/review the removed experiment.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey Archive_ExperimentRemoved_msg {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey Archive_ExperimentRemoved_msg {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._archiveExperimentRemovedMsg;
                 }
@@ -557,7 +557,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to Unexpected error copying assays to clipboard.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterCopyError {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterCopyError {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._assayFilterCopyError;
                 }
@@ -566,7 +566,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to The &apos;Environment&apos; selection for &apos;Symbols&apos; is not supported in the current context (i.e. &apos;Instrument&apos; context is not supported for &apos;Symbols&apos;). This filter will therefore not be applied..
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterResult_EnvironmentNotSupported_msg {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterResult_EnvironmentNotSupported_msg {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._assayFilterResultEnvironmentNotSupportedMsg;
                 }
@@ -575,7 +575,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to Could not delete the selected assay/assays.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterResultViewModel_FailedToDeleteAssays {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterResultViewModel_FailedToDeleteAssays {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._assayFilterResultViewModelFailedToDeleteAssays;
                 }
@@ -584,7 +584,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to Please select an assay type from the list.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_AssaySelectionEmpty {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_AssaySelectionEmpty {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._assayFilterValidationAssaySelectionEmpty;
                 }
@@ -593,7 +593,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to Please select an assay status.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_AssayStatusSelection {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_AssayStatusSelection {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._assayFilterValidationAssayStatusSelection;
                 }
@@ -602,7 +602,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to Please enter the instrument serial number.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_CyclerSerialNumberEmpty {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_CyclerSerialNumberEmpty {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._assayFilterValidationCyclerSerialNumberEmpty;
                 }
@@ -611,7 +611,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to The instrument serial number is too long.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_CyclerSerialNumberTooLong {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_CyclerSerialNumberTooLong {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._assayFilterValidationCyclerSerialNumberTooLong;
                 }
@@ -620,7 +620,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to Please enter an end date.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_EndDateEmpty {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_EndDateEmpty {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._assayFilterValidationEndDateEmpty;
                 }
@@ -629,7 +629,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to The end date must specify an acceptable date.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_EndDateTooEarly {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_EndDateTooEarly {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._assayFilterValidationEndDateTooEarly;
                 }
@@ -638,7 +638,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to Please enter an experiment name.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_ExperimentNameEmpty {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_ExperimentNameEmpty {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._assayFilterValidationExperimentNameEmpty;
                 }
@@ -647,7 +647,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to The experiment name exceeds the length limit.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_ExperimentNameTooLong {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_ExperimentNameTooLong {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._assayFilterValidationExperimentNameTooLong;
                 }
@@ -656,7 +656,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to Please enter an operator name.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_OperatorEmpty {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_OperatorEmpty {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._assayFilterValidationOperatorEmpty;
                 }
@@ -665,7 +665,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to Please enter a sample ID.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_SampleIDEmpty {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_SampleIDEmpty {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._assayFilterValidationSampleIdEmpty;
                 }
@@ -674,7 +674,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to The sample ID exceeds the length limit.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_SampleIdTooLong {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_SampleIdTooLong {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._assayFilterValidationSampleIdTooLong;
                 }
@@ -683,7 +683,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to Please enter a start date.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_StartDateEmpty {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_StartDateEmpty {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._assayFilterValidationStartDateEmpty;
                 }
@@ -692,7 +692,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to The start date must be earlier than or equal to the end date.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_StartDateLaterThanEndDate {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_StartDateLaterThanEndDate {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._assayFilterValidationStartDateLaterThanEndDate;
                 }
@@ -701,7 +701,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to The start date must specify an acceptable date.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_StartDateTooEarly {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_StartDateTooEarly {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._assayFilterValidationStartDateTooEarly;
                 }
@@ -710,7 +710,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to Please enter one or more sample IDs.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_TooManySampleIds {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterValidation_TooManySampleIds {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._assayFilterValidationTooManySampleIds;
                 }
@@ -719,7 +719,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to Could not delete the selected experiment.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterViewModel_ExperimentDeleteFailure {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterViewModel_ExperimentDeleteFailure {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._assayFilterViewModelExperimentDeleteFailure;
                 }
@@ -728,7 +728,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to The experiment is either already assembled or the data are reviewable and delete of last experiment from assay is not allowed.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterViewModel_ExperimentDeleteFailureReason {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterViewModel_ExperimentDeleteFailureReason {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._assayFilterViewModelExperimentDeleteFailureReason;
                 }
@@ -737,7 +737,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to The experiment was not imported because its Application Mode {0} is not compatible with the current Application Mode {1} of the DataExchange package ({2}).
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey ExperimentImportService_ApplicationMode_Mismatch {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey ExperimentImportService_ApplicationMode_Mismatch {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._experimentImportServiceApplicationModeMismatch;
                 }
@@ -746,7 +746,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to The experiment can not be imported because the respective assay profile &apos;{0}&apos; is missing on this {1}.\n\nInform your administrator to retrieve the profile from the source {1}, store it locally on this {1} and try to import again..
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey ExperimentImportService_ImportFailed_AssayProfileNotInDatabase {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey ExperimentImportService_ImportFailed_AssayProfileNotInDatabase {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._experimentImportServiceImportFailedAssayProfileNotInDatabase;
                 }
@@ -755,7 +755,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to An unexpected error occurred while importing the experiment.\n\n{0}.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey ExperimentImportService_ImportFailed_ExceptionOccured {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey ExperimentImportService_ImportFailed_ExceptionOccured {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._experimentImportServiceImportFailedExceptionOccured;
                 }
@@ -764,7 +764,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to {0}.\nThe error message is: {1}.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey PersistenceError_Msg {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey PersistenceError_Msg {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._persistenceErrorMsg;
                 }
@@ -773,7 +773,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to An error occurred while creating the RGAM experiment.\n{0}.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey RGAMExperimentExportError_Msg {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey RGAMExperimentExportError_Msg {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._rgamExperimentExportErrorMsg;
                 }
@@ -782,7 +782,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to Could not create the support package file.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey SupportPackage_Report_Error {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey SupportPackage_Report_Error {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._supportPackageReportError;
                 }
@@ -791,7 +791,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to Sorry! Support package could not be created!
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey SupportPackageCreationFailure {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey SupportPackageCreationFailure {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._supportPackageCreationFailure;
                 }
@@ -800,7 +800,7 @@ namespace Ident.ResultExplorer.Resources {
             /// <summary>
             ///   Looks up a localized string similar to Could not create the log files.
             /// </summary>
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey SupportPackageLogFileError {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey SupportPackageLogFileError {
                 get {
                     return Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys._supportPackageLogFileError;
                 }

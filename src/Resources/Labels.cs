@@ -979,205 +979,205 @@ namespace Ident.ResultExplorer.Resources {
             /// These fields are assigned only in the static constructor and are only read
             /// afterwards through the properties below.
             /// </summary>
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _Approval_AssayLockNotAcquiredCaption;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _Approval_AssayLockNotAcquiredCaption;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _Approval_CloseAll_Tooltip;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _Approval_CloseAll_Tooltip;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _Approval_CloseAllButtonPressed_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _Approval_CloseAllButtonPressed_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _Approval_CloseButton_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _Approval_CloseButton_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _Approval_CloseButtonPressed_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _Approval_CloseButtonPressed_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _Approval_LockLostCaption;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _Approval_LockLostCaption;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _Approval_LockNotAcquiredCaption;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _Approval_LockNotAcquiredCaption;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _Approval_MissingAssayProfile_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _Approval_MissingAssayProfile_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _Approval_ReleaseReportDataButton_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _Approval_ReleaseReportDataButton_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _Approval_ResetButton_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _Approval_ResetButton_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _Approval_ResetButtonPressed_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _Approval_ResetButtonPressed_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _Approval_SaveAndCloseButton_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _Approval_SaveAndCloseButton_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _Approval_SaveButton_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _Approval_SaveButton_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _Approval_UnsavedChangesTitle;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _Approval_UnsavedChangesTitle;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilter_btnApplyFilter;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilter_btnApplyFilter;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilter_btnResetFilter;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilter_btnResetFilter;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilter_cbFailedAssays;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilter_cbFailedAssays;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilter_cbFilterCyclerSerialNumber;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilter_cbFilterCyclerSerialNumber;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilter_cbFilterExperimentNames;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilter_cbFilterExperimentNames;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilter_cbFilterOperator;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilter_cbFilterOperator;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilter_cbFilterSampleIDs;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilter_cbFilterSampleIDs;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilter_cbImportedAssays;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilter_cbImportedAssays;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilter_cbPendingAssays;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilter_cbPendingAssays;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilter_cbSuccessfulAssays;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilter_cbSuccessfulAssays;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilter_cbUseAdvancedFilterOptions;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilter_cbUseAdvancedFilterOptions;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilter_chkUseAdvancedFilterOptions;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilter_chkUseAdvancedFilterOptions;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilter_Confirmation;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilter_Confirmation;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilter_grpReleaseState;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilter_grpReleaseState;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilter_grpSuccessState;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilter_grpSuccessState;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilter_Information;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilter_Information;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilter_lblEndDate;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilter_lblEndDate;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilter_lblFilterAssays;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilter_lblFilterAssays;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilter_lblFilterOptions;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilter_lblFilterOptions;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilter_lblStartDate;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilter_lblStartDate;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilter_rbAllReleaseStateAssays;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilter_rbAllReleaseStateAssays;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilter_rbPartiallyReleasedAssays;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilter_rbPartiallyReleasedAssays;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilter_rbReleasedAssays;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilter_rbReleasedAssays;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilter_rbSuccessfulAndFailedAssays;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilter_rbSuccessfulAndFailedAssays;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilter_rbUnreleasedAssays;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilter_rbUnreleasedAssays;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilterResult_btnShowAssays;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilterResult_btnShowAssays;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilterResult_btnStartApproval;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilterResult_btnStartApproval;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilterResult_Header;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilterResult_Header;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilterResult_ImportExperiment;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilterResult_ImportExperiment;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilterResult_RemoveExperiment_btn_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilterResult_RemoveExperiment_btn_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_Assay;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_Assay;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_ContextMenu_Cancel_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_ContextMenu_Cancel_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_ContextMenu_Deselect_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_ContextMenu_Deselect_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_ContextMenu_InvertSelection_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_ContextMenu_InvertSelection_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_ContextMenu_Select_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_ContextMenu_Select_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_Cycler;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_Cycler;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_Experiment;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_Experiment;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_Icon;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_Icon;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_NoOfSamples;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_NoOfSamples;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_Operator;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_Operator;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_RunDate;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_RunDate;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_SelectedForApproval;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_SelectedForApproval;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_Status;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayFilterResultTable_Status;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayProfileFileExtension;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayProfileFileExtension;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssaySelectionView_CreateSupportPackage_btn_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssaySelectionView_CreateSupportPackage_btn_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssaySelectionView_OperatorName;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssaySelectionView_OperatorName;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayView_AssayIsFullyReleased_DialogCaption;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayView_AssayIsFullyReleased_DialogCaption;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayView_DestinationPath;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayView_DestinationPath;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayView_ExportDataButton_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayView_ExportDataButton_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayView_FilterPath;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayView_FilterPath;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayView_Information;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayView_Information;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayView_ReportDataButton_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayView_ReportDataButton_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayViewFilterPath_Archive;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayViewFilterPath_Archive;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _AssayViewFilterPath_RGAM;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _AssayViewFilterPath_RGAM;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _ConcentrationSource;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _ConcentrationSource;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _Enum_ExperimentExportType_AllRexfileTooltip_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _Enum_ExperimentExportType_AllRexfileTooltip_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _Enum_ExperimentExportType_AllRGAMfileTooltip_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _Enum_ExperimentExportType_AllRGAMfileTooltip_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _Enum_ExperimentExportType_AllZipArchiveTooltip_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _Enum_ExperimentExportType_AllZipArchiveTooltip_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _Enum_ExperimentExportType_RexTooltip_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _Enum_ExperimentExportType_RexTooltip_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _Enum_ExperimentExportType_RGAMTooltip_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _Enum_ExperimentExportType_RGAMTooltip_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _Enum_ExperimentExportType_ZipArchiveTooltip_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _Enum_ExperimentExportType_ZipArchiveTooltip_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _ErrorCaption;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _ErrorCaption;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _ExperimentImport_ImportProgressDialog_Header_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _ExperimentImport_ImportProgressDialog_Header_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _ExperimentImport_Warning;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _ExperimentImport_Warning;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _ExperimentImportExport_IGAM_Filter;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _ExperimentImportExport_IGAM_Filter;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _ExperimentImportOpenDialog_Headline_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _ExperimentImportOpenDialog_Headline_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _ExperimentName;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _ExperimentName;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _FilterRsultViewModel_FailedToDeleteAssays_Caption;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _FilterRsultViewModel_FailedToDeleteAssays_Caption;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _ProfileName;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _ProfileName;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RemoveExperimentDialog_Cancel_btn_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RemoveExperimentDialog_Cancel_btn_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RemoveExperimentDialog_Confirmation_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RemoveExperimentDialog_Confirmation_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RemoveExperimentDialog_Header_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RemoveExperimentDialog_Header_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RemoveExperimentDialog_OK_btn_lbl;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RemoveExperimentDialog_OK_btn_lbl;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _RexFileExtension;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _RexFileExtension;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _SettingsFileName;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _SettingsFileName;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _SupportPackage_AuditTrailReport_Prefix;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _SupportPackage_AuditTrailReport_Prefix;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _SupportPackage_ConfirmationCaption;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _SupportPackage_ConfirmationCaption;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _SupportPackage_TimeIntervalAuditTrailReport_Prefix;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _SupportPackage_TimeIntervalAuditTrailReport_Prefix;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _SupportPackage_zip_Filter;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _SupportPackage_zip_Filter;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _SupportPackageCreationProgress;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _SupportPackageCreationProgress;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _SupportPackageerrorCaption;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _SupportPackageerrorCaption;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _SupportPackageFileSeparator;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _SupportPackageFileSeparator;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _SupportPackagePdfExtn;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _SupportPackagePdfExtn;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _SupportPackageSaveZip;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _SupportPackageSaveZip;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _SupportPackageUnderScore;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _SupportPackageUnderScore;
             
-            private static global::Qiagen.ApplicationFramework.Internationalization.MessageKey _SupportPackageZipExtn;
+            private static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey _SupportPackageZipExtn;
             
             /// <summary>
             /// Runs once, on first access to any MessageKeys member, and builds every key at that
@@ -1190,114 +1190,114 @@ namespace Ident.ResultExplorer.Resources {
                 // 370000 and 370099 and are not in alphabetical order. Give each key its own id:
                 // two keys sharing an id would be indistinguishable to anything that identifies
                 // messages by number. The order of these assignments has no effect.
-                _Approval_AssayLockNotAcquiredCaption = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_AssayLockNotAcquiredCaption, 370055);
-                _Approval_CloseAll_Tooltip = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_CloseAll_Tooltip, 370048);
-                _Approval_CloseAllButtonPressed_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_CloseAllButtonPressed_lbl, 370047);
-                _Approval_CloseButton_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_CloseButton_lbl, 370040);
-                _Approval_CloseButtonPressed_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_CloseButtonPressed_lbl, 370044);
-                _Approval_LockLostCaption = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_LockLostCaption, 370054);
-                _Approval_LockNotAcquiredCaption = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_LockNotAcquiredCaption, 370053);
-                _Approval_MissingAssayProfile_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_MissingAssayProfile_lbl, 370039);
-                _Approval_ReleaseReportDataButton_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_ReleaseReportDataButton_lbl, 370041);
-                _Approval_ResetButton_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_ResetButton_lbl, 370042);
-                _Approval_ResetButtonPressed_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_ResetButtonPressed_lbl, 370046);
-                _Approval_SaveAndCloseButton_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_SaveAndCloseButton_lbl, 370045);
-                _Approval_SaveButton_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_SaveButton_lbl, 370043);
-                _Approval_UnsavedChangesTitle = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_UnsavedChangesTitle, 370070);
-                _AssayFilter_btnApplyFilter = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_btnApplyFilter, 370034);
-                _AssayFilter_btnResetFilter = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_btnResetFilter, 370035);
-                _AssayFilter_cbFailedAssays = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_cbFailedAssays, 370026);
-                _AssayFilter_cbFilterCyclerSerialNumber = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_cbFilterCyclerSerialNumber, 370015);
-                _AssayFilter_cbFilterExperimentNames = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_cbFilterExperimentNames, 370016);
-                _AssayFilter_cbFilterOperator = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_cbFilterOperator, 370017);
-                _AssayFilter_cbFilterSampleIDs = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_cbFilterSampleIDs, 370018);
-                _AssayFilter_cbImportedAssays = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_cbImportedAssays, 370028);
-                _AssayFilter_cbPendingAssays = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_cbPendingAssays, 370027);
-                _AssayFilter_cbSuccessfulAssays = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_cbSuccessfulAssays, 370031);
-                _AssayFilter_cbUseAdvancedFilterOptions = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_cbUseAdvancedFilterOptions, 370019);
+                _Approval_AssayLockNotAcquiredCaption = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_AssayLockNotAcquiredCaption, 370055);
+                _Approval_CloseAll_Tooltip = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_CloseAll_Tooltip, 370048);
+                _Approval_CloseAllButtonPressed_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_CloseAllButtonPressed_lbl, 370047);
+                _Approval_CloseButton_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_CloseButton_lbl, 370040);
+                _Approval_CloseButtonPressed_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_CloseButtonPressed_lbl, 370044);
+                _Approval_LockLostCaption = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_LockLostCaption, 370054);
+                _Approval_LockNotAcquiredCaption = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_LockNotAcquiredCaption, 370053);
+                _Approval_MissingAssayProfile_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_MissingAssayProfile_lbl, 370039);
+                _Approval_ReleaseReportDataButton_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_ReleaseReportDataButton_lbl, 370041);
+                _Approval_ResetButton_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_ResetButton_lbl, 370042);
+                _Approval_ResetButtonPressed_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_ResetButtonPressed_lbl, 370046);
+                _Approval_SaveAndCloseButton_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_SaveAndCloseButton_lbl, 370045);
+                _Approval_SaveButton_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_SaveButton_lbl, 370043);
+                _Approval_UnsavedChangesTitle = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Approval_UnsavedChangesTitle, 370070);
+                _AssayFilter_btnApplyFilter = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_btnApplyFilter, 370034);
+                _AssayFilter_btnResetFilter = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_btnResetFilter, 370035);
+                _AssayFilter_cbFailedAssays = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_cbFailedAssays, 370026);
+                _AssayFilter_cbFilterCyclerSerialNumber = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_cbFilterCyclerSerialNumber, 370015);
+                _AssayFilter_cbFilterExperimentNames = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_cbFilterExperimentNames, 370016);
+                _AssayFilter_cbFilterOperator = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_cbFilterOperator, 370017);
+                _AssayFilter_cbFilterSampleIDs = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_cbFilterSampleIDs, 370018);
+                _AssayFilter_cbImportedAssays = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_cbImportedAssays, 370028);
+                _AssayFilter_cbPendingAssays = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_cbPendingAssays, 370027);
+                _AssayFilter_cbSuccessfulAssays = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_cbSuccessfulAssays, 370031);
+                _AssayFilter_cbUseAdvancedFilterOptions = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_cbUseAdvancedFilterOptions, 370019);
                 // This key has its own id, separate from the similarly named
                 // cbUseAdvancedFilterOptions key on the line above.
-                _AssayFilter_chkUseAdvancedFilterOptions = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_chkUseAdvancedFilterOptions, 370020);
-                _AssayFilter_Confirmation = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_Confirmation, 370072);
-                _AssayFilter_grpReleaseState = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_grpReleaseState, 370036);
-                _AssayFilter_grpSuccessState = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_grpSuccessState, 370037);
-                _AssayFilter_Information = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_Information, 370038);
-                _AssayFilter_lblEndDate = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_lblEndDate, 370021);
-                _AssayFilter_lblFilterAssays = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_lblFilterAssays, 370022);
-                _AssayFilter_lblFilterOptions = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_lblFilterOptions, 370023);
-                _AssayFilter_lblStartDate = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_lblStartDate, 370024);
-                _AssayFilter_rbAllReleaseStateAssays = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_rbAllReleaseStateAssays, 370025);
-                _AssayFilter_rbPartiallyReleasedAssays = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_rbPartiallyReleasedAssays, 370029);
-                _AssayFilter_rbReleasedAssays = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_rbReleasedAssays, 370032);
-                _AssayFilter_rbSuccessfulAndFailedAssays = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_rbSuccessfulAndFailedAssays, 370030);
-                _AssayFilter_rbUnreleasedAssays = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_rbUnreleasedAssays, 370033);
-                _AssayFilterResult_btnShowAssays = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResult_btnShowAssays, 370049);
-                _AssayFilterResult_btnStartApproval = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResult_btnStartApproval, 370013);
-                _AssayFilterResult_Header = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResult_Header, 370014);
-                _AssayFilterResult_ImportExperiment = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResult_ImportExperiment, 370073);
-                _AssayFilterResult_RemoveExperiment_btn_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResult_RemoveExperiment_btn_lbl, 370078);
+                _AssayFilter_chkUseAdvancedFilterOptions = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_chkUseAdvancedFilterOptions, 370020);
+                _AssayFilter_Confirmation = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_Confirmation, 370072);
+                _AssayFilter_grpReleaseState = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_grpReleaseState, 370036);
+                _AssayFilter_grpSuccessState = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_grpSuccessState, 370037);
+                _AssayFilter_Information = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_Information, 370038);
+                _AssayFilter_lblEndDate = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_lblEndDate, 370021);
+                _AssayFilter_lblFilterAssays = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_lblFilterAssays, 370022);
+                _AssayFilter_lblFilterOptions = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_lblFilterOptions, 370023);
+                _AssayFilter_lblStartDate = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_lblStartDate, 370024);
+                _AssayFilter_rbAllReleaseStateAssays = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_rbAllReleaseStateAssays, 370025);
+                _AssayFilter_rbPartiallyReleasedAssays = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_rbPartiallyReleasedAssays, 370029);
+                _AssayFilter_rbReleasedAssays = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_rbReleasedAssays, 370032);
+                _AssayFilter_rbSuccessfulAndFailedAssays = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_rbSuccessfulAndFailedAssays, 370030);
+                _AssayFilter_rbUnreleasedAssays = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilter_rbUnreleasedAssays, 370033);
+                _AssayFilterResult_btnShowAssays = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResult_btnShowAssays, 370049);
+                _AssayFilterResult_btnStartApproval = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResult_btnStartApproval, 370013);
+                _AssayFilterResult_Header = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResult_Header, 370014);
+                _AssayFilterResult_ImportExperiment = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResult_ImportExperiment, 370073);
+                _AssayFilterResult_RemoveExperiment_btn_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResult_RemoveExperiment_btn_lbl, 370078);
                 // The AssayFilterResultTable keys hold the lowest ids of this block, starting at
                 // 370000.
-                _AssayFilterResultTable_Assay = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_Assay, 370000);
-                _AssayFilterResultTable_ContextMenu_Cancel_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_ContextMenu_Cancel_lbl, 370005);
-                _AssayFilterResultTable_ContextMenu_Deselect_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_ContextMenu_Deselect_lbl, 370003);
-                _AssayFilterResultTable_ContextMenu_InvertSelection_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_ContextMenu_InvertSelection_lbl, 370004);
-                _AssayFilterResultTable_ContextMenu_Select_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_ContextMenu_Select_lbl, 370002);
-                _AssayFilterResultTable_Cycler = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_Cycler, 370001);
-                _AssayFilterResultTable_Experiment = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_Experiment, 370006);
-                _AssayFilterResultTable_Icon = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_Icon, 370007);
-                _AssayFilterResultTable_NoOfSamples = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_NoOfSamples, 370008);
-                _AssayFilterResultTable_Operator = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_Operator, 370009);
-                _AssayFilterResultTable_RunDate = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_RunDate, 370010);
-                _AssayFilterResultTable_SelectedForApproval = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_SelectedForApproval, 370011);
-                _AssayFilterResultTable_Status = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_Status, 370012);
-                _AssayProfileFileExtension = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayProfileFileExtension, 370088);
+                _AssayFilterResultTable_Assay = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_Assay, 370000);
+                _AssayFilterResultTable_ContextMenu_Cancel_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_ContextMenu_Cancel_lbl, 370005);
+                _AssayFilterResultTable_ContextMenu_Deselect_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_ContextMenu_Deselect_lbl, 370003);
+                _AssayFilterResultTable_ContextMenu_InvertSelection_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_ContextMenu_InvertSelection_lbl, 370004);
+                _AssayFilterResultTable_ContextMenu_Select_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_ContextMenu_Select_lbl, 370002);
+                _AssayFilterResultTable_Cycler = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_Cycler, 370001);
+                _AssayFilterResultTable_Experiment = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_Experiment, 370006);
+                _AssayFilterResultTable_Icon = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_Icon, 370007);
+                _AssayFilterResultTable_NoOfSamples = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_NoOfSamples, 370008);
+                _AssayFilterResultTable_Operator = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_Operator, 370009);
+                _AssayFilterResultTable_RunDate = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_RunDate, 370010);
+                _AssayFilterResultTable_SelectedForApproval = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_SelectedForApproval, 370011);
+                _AssayFilterResultTable_Status = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayFilterResultTable_Status, 370012);
+                _AssayProfileFileExtension = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayProfileFileExtension, 370088);
                 // The highest id in this block. A new key placed after it must still keep ids
                 // distinct from every entry above.
-                _AssaySelectionView_CreateSupportPackage_btn_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssaySelectionView_CreateSupportPackage_btn_lbl, 370099);
-                _AssaySelectionView_OperatorName = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssaySelectionView_OperatorName, 370085);
-                _AssayView_AssayIsFullyReleased_DialogCaption = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayView_AssayIsFullyReleased_DialogCaption, 370052);
-                _AssayView_DestinationPath = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayView_DestinationPath, 370056);
-                _AssayView_ExportDataButton_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayView_ExportDataButton_lbl, 370051);
-                _AssayView_FilterPath = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayView_FilterPath, 370057);
-                _AssayView_Information = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayView_Information, 370058);
-                _AssayView_ReportDataButton_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayView_ReportDataButton_lbl, 370050);
-                _AssayViewFilterPath_Archive = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayViewFilterPath_Archive, 370083);
-                _AssayViewFilterPath_RGAM = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayViewFilterPath_RGAM, 370084);
-                _ConcentrationSource = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.ConcentrationSource, 370089);
-                _Enum_ExperimentExportType_AllRexfileTooltip_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Enum_ExperimentExportType_AllRexfileTooltip_lbl, 370093);
-                _Enum_ExperimentExportType_AllRGAMfileTooltip_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Enum_ExperimentExportType_AllRGAMfileTooltip_lbl, 370094);
-                _Enum_ExperimentExportType_AllZipArchiveTooltip_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Enum_ExperimentExportType_AllZipArchiveTooltip_lbl, 370095);
-                _Enum_ExperimentExportType_RexTooltip_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Enum_ExperimentExportType_RexTooltip_lbl, 370096);
-                _Enum_ExperimentExportType_RGAMTooltip_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Enum_ExperimentExportType_RGAMTooltip_lbl, 370097);
-                _Enum_ExperimentExportType_ZipArchiveTooltip_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Enum_ExperimentExportType_ZipArchiveTooltip_lbl, 370098);
-                _ErrorCaption = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.ErrorCaption, 370071);
-                _ExperimentImport_ImportProgressDialog_Header_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.ExperimentImport_ImportProgressDialog_Header_lbl, 370082);
-                _ExperimentImport_Warning = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.ExperimentImport_Warning, 370086);
-                _ExperimentImportExport_IGAM_Filter = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.ExperimentImportExport_IGAM_Filter, 370081);
-                _ExperimentImportOpenDialog_Headline_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.ExperimentImportOpenDialog_Headline_lbl, 370080);
-                _ExperimentName = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.ExperimentName, 370087);
+                _AssaySelectionView_CreateSupportPackage_btn_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssaySelectionView_CreateSupportPackage_btn_lbl, 370099);
+                _AssaySelectionView_OperatorName = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssaySelectionView_OperatorName, 370085);
+                _AssayView_AssayIsFullyReleased_DialogCaption = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayView_AssayIsFullyReleased_DialogCaption, 370052);
+                _AssayView_DestinationPath = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayView_DestinationPath, 370056);
+                _AssayView_ExportDataButton_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayView_ExportDataButton_lbl, 370051);
+                _AssayView_FilterPath = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayView_FilterPath, 370057);
+                _AssayView_Information = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayView_Information, 370058);
+                _AssayView_ReportDataButton_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayView_ReportDataButton_lbl, 370050);
+                _AssayViewFilterPath_Archive = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayViewFilterPath_Archive, 370083);
+                _AssayViewFilterPath_RGAM = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.AssayViewFilterPath_RGAM, 370084);
+                _ConcentrationSource = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.ConcentrationSource, 370089);
+                _Enum_ExperimentExportType_AllRexfileTooltip_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Enum_ExperimentExportType_AllRexfileTooltip_lbl, 370093);
+                _Enum_ExperimentExportType_AllRGAMfileTooltip_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Enum_ExperimentExportType_AllRGAMfileTooltip_lbl, 370094);
+                _Enum_ExperimentExportType_AllZipArchiveTooltip_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Enum_ExperimentExportType_AllZipArchiveTooltip_lbl, 370095);
+                _Enum_ExperimentExportType_RexTooltip_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Enum_ExperimentExportType_RexTooltip_lbl, 370096);
+                _Enum_ExperimentExportType_RGAMTooltip_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Enum_ExperimentExportType_RGAMTooltip_lbl, 370097);
+                _Enum_ExperimentExportType_ZipArchiveTooltip_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.Enum_ExperimentExportType_ZipArchiveTooltip_lbl, 370098);
+                _ErrorCaption = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.ErrorCaption, 370071);
+                _ExperimentImport_ImportProgressDialog_Header_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.ExperimentImport_ImportProgressDialog_Header_lbl, 370082);
+                _ExperimentImport_Warning = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.ExperimentImport_Warning, 370086);
+                _ExperimentImportExport_IGAM_Filter = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.ExperimentImportExport_IGAM_Filter, 370081);
+                _ExperimentImportOpenDialog_Headline_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.ExperimentImportOpenDialog_Headline_lbl, 370080);
+                _ExperimentName = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.ExperimentName, 370087);
                 // The resource name comes from the ResourceNames constant, so the "Rsult" spelling
                 // must match there too.
-                _FilterRsultViewModel_FailedToDeleteAssays_Caption = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.FilterRsultViewModel_FailedToDeleteAssays_Caption, 370079);
-                _ProfileName = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.ProfileName, 370090);
-                _RemoveExperimentDialog_Cancel_btn_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.RemoveExperimentDialog_Cancel_btn_lbl, 370074);
-                _RemoveExperimentDialog_Confirmation_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.RemoveExperimentDialog_Confirmation_lbl, 370075);
-                _RemoveExperimentDialog_Header_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.RemoveExperimentDialog_Header_lbl, 370076);
-                _RemoveExperimentDialog_OK_btn_lbl = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.RemoveExperimentDialog_OK_btn_lbl, 370077);
-                _RexFileExtension = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.RexFileExtension, 370091);
-                _SettingsFileName = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.SettingsFileName, 370092);
-                _SupportPackage_AuditTrailReport_Prefix = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.SupportPackage_AuditTrailReport_Prefix, 370068);
-                _SupportPackage_ConfirmationCaption = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.SupportPackage_ConfirmationCaption, 370066);
-                _SupportPackage_TimeIntervalAuditTrailReport_Prefix = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.SupportPackage_TimeIntervalAuditTrailReport_Prefix, 370069);
-                _SupportPackage_zip_Filter = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.SupportPackage_zip_Filter, 370067);
-                _SupportPackageCreationProgress = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.SupportPackageCreationProgress, 370059);
-                _SupportPackageerrorCaption = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.SupportPackageerrorCaption, 370060);
-                _SupportPackageFileSeparator = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.SupportPackageFileSeparator, 370061);
-                _SupportPackagePdfExtn = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.SupportPackagePdfExtn, 370062);
-                _SupportPackageSaveZip = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.SupportPackageSaveZip, 370063);
-                _SupportPackageUnderScore = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.SupportPackageUnderScore, 370064);
-                _SupportPackageZipExtn = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.SupportPackageZipExtn, 370065);
+                _FilterRsultViewModel_FailedToDeleteAssays_Caption = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.FilterRsultViewModel_FailedToDeleteAssays_Caption, 370079);
+                _ProfileName = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.ProfileName, 370090);
+                _RemoveExperimentDialog_Cancel_btn_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.RemoveExperimentDialog_Cancel_btn_lbl, 370074);
+                _RemoveExperimentDialog_Confirmation_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.RemoveExperimentDialog_Confirmation_lbl, 370075);
+                _RemoveExperimentDialog_Header_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.RemoveExperimentDialog_Header_lbl, 370076);
+                _RemoveExperimentDialog_OK_btn_lbl = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.RemoveExperimentDialog_OK_btn_lbl, 370077);
+                _RexFileExtension = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.RexFileExtension, 370091);
+                _SettingsFileName = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.SettingsFileName, 370092);
+                _SupportPackage_AuditTrailReport_Prefix = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.SupportPackage_AuditTrailReport_Prefix, 370068);
+                _SupportPackage_ConfirmationCaption = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.SupportPackage_ConfirmationCaption, 370066);
+                _SupportPackage_TimeIntervalAuditTrailReport_Prefix = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.SupportPackage_TimeIntervalAuditTrailReport_Prefix, 370069);
+                _SupportPackage_zip_Filter = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.SupportPackage_zip_Filter, 370067);
+                _SupportPackageCreationProgress = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.SupportPackageCreationProgress, 370059);
+                _SupportPackageerrorCaption = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.SupportPackageerrorCaption, 370060);
+                _SupportPackageFileSeparator = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.SupportPackageFileSeparator, 370061);
+                _SupportPackagePdfExtn = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.SupportPackagePdfExtn, 370062);
+                _SupportPackageSaveZip = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.SupportPackageSaveZip, 370063);
+                _SupportPackageUnderScore = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.SupportPackageUnderScore, 370064);
+                _SupportPackageZipExtn = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(Labels.ResourceManager, ResourceNames.SupportPackageZipExtn, 370065);
             }
             
             /// <summary>
@@ -1305,601 +1305,601 @@ namespace Ident.ResultExplorer.Resources {
             /// gets the same object for a given key. The first read of any property triggers that
             /// constructor.
             /// </summary>
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Approval_AssayLockNotAcquiredCaption {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Approval_AssayLockNotAcquiredCaption {
                 get {
                     return _Approval_AssayLockNotAcquiredCaption;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Approval_CloseAll_Tooltip {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Approval_CloseAll_Tooltip {
                 get {
                     return _Approval_CloseAll_Tooltip;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Approval_CloseAllButtonPressed_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Approval_CloseAllButtonPressed_lbl {
                 get {
                     return _Approval_CloseAllButtonPressed_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Approval_CloseButton_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Approval_CloseButton_lbl {
                 get {
                     return _Approval_CloseButton_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Approval_CloseButtonPressed_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Approval_CloseButtonPressed_lbl {
                 get {
                     return _Approval_CloseButtonPressed_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Approval_LockLostCaption {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Approval_LockLostCaption {
                 get {
                     return _Approval_LockLostCaption;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Approval_LockNotAcquiredCaption {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Approval_LockNotAcquiredCaption {
                 get {
                     return _Approval_LockNotAcquiredCaption;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Approval_MissingAssayProfile_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Approval_MissingAssayProfile_lbl {
                 get {
                     return _Approval_MissingAssayProfile_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Approval_ReleaseReportDataButton_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Approval_ReleaseReportDataButton_lbl {
                 get {
                     return _Approval_ReleaseReportDataButton_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Approval_ResetButton_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Approval_ResetButton_lbl {
                 get {
                     return _Approval_ResetButton_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Approval_ResetButtonPressed_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Approval_ResetButtonPressed_lbl {
                 get {
                     return _Approval_ResetButtonPressed_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Approval_SaveAndCloseButton_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Approval_SaveAndCloseButton_lbl {
                 get {
                     return _Approval_SaveAndCloseButton_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Approval_SaveButton_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Approval_SaveButton_lbl {
                 get {
                     return _Approval_SaveButton_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Approval_UnsavedChangesTitle {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Approval_UnsavedChangesTitle {
                 get {
                     return _Approval_UnsavedChangesTitle;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilter_btnApplyFilter {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilter_btnApplyFilter {
                 get {
                     return _AssayFilter_btnApplyFilter;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilter_btnResetFilter {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilter_btnResetFilter {
                 get {
                     return _AssayFilter_btnResetFilter;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilter_cbFailedAssays {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilter_cbFailedAssays {
                 get {
                     return _AssayFilter_cbFailedAssays;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilter_cbFilterCyclerSerialNumber {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilter_cbFilterCyclerSerialNumber {
                 get {
                     return _AssayFilter_cbFilterCyclerSerialNumber;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilter_cbFilterExperimentNames {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilter_cbFilterExperimentNames {
                 get {
                     return _AssayFilter_cbFilterExperimentNames;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilter_cbFilterOperator {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilter_cbFilterOperator {
                 get {
                     return _AssayFilter_cbFilterOperator;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilter_cbFilterSampleIDs {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilter_cbFilterSampleIDs {
                 get {
                     return _AssayFilter_cbFilterSampleIDs;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilter_cbImportedAssays {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilter_cbImportedAssays {
                 get {
                     return _AssayFilter_cbImportedAssays;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilter_cbPendingAssays {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilter_cbPendingAssays {
                 get {
                     return _AssayFilter_cbPendingAssays;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilter_cbSuccessfulAssays {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilter_cbSuccessfulAssays {
                 get {
                     return _AssayFilter_cbSuccessfulAssays;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilter_cbUseAdvancedFilterOptions {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilter_cbUseAdvancedFilterOptions {
                 get {
                     return _AssayFilter_cbUseAdvancedFilterOptions;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilter_chkUseAdvancedFilterOptions {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilter_chkUseAdvancedFilterOptions {
                 get {
                     return _AssayFilter_chkUseAdvancedFilterOptions;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilter_Confirmation {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilter_Confirmation {
                 get {
                     return _AssayFilter_Confirmation;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilter_grpReleaseState {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilter_grpReleaseState {
                 get {
                     return _AssayFilter_grpReleaseState;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilter_grpSuccessState {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilter_grpSuccessState {
                 get {
                     return _AssayFilter_grpSuccessState;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilter_Information {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilter_Information {
                 get {
                     return _AssayFilter_Information;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilter_lblEndDate {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilter_lblEndDate {
                 get {
                     return _AssayFilter_lblEndDate;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilter_lblFilterAssays {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilter_lblFilterAssays {
                 get {
                     return _AssayFilter_lblFilterAssays;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilter_lblFilterOptions {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilter_lblFilterOptions {
                 get {
                     return _AssayFilter_lblFilterOptions;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilter_lblStartDate {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilter_lblStartDate {
                 get {
                     return _AssayFilter_lblStartDate;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilter_rbAllReleaseStateAssays {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilter_rbAllReleaseStateAssays {
                 get {
                     return _AssayFilter_rbAllReleaseStateAssays;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilter_rbPartiallyReleasedAssays {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilter_rbPartiallyReleasedAssays {
                 get {
                     return _AssayFilter_rbPartiallyReleasedAssays;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilter_rbReleasedAssays {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilter_rbReleasedAssays {
                 get {
                     return _AssayFilter_rbReleasedAssays;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilter_rbSuccessfulAndFailedAssays {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilter_rbSuccessfulAndFailedAssays {
                 get {
                     return _AssayFilter_rbSuccessfulAndFailedAssays;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilter_rbUnreleasedAssays {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilter_rbUnreleasedAssays {
                 get {
                     return _AssayFilter_rbUnreleasedAssays;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterResult_btnShowAssays {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterResult_btnShowAssays {
                 get {
                     return _AssayFilterResult_btnShowAssays;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterResult_btnStartApproval {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterResult_btnStartApproval {
                 get {
                     return _AssayFilterResult_btnStartApproval;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterResult_Header {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterResult_Header {
                 get {
                     return _AssayFilterResult_Header;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterResult_ImportExperiment {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterResult_ImportExperiment {
                 get {
                     return _AssayFilterResult_ImportExperiment;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterResult_RemoveExperiment_btn_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterResult_RemoveExperiment_btn_lbl {
                 get {
                     return _AssayFilterResult_RemoveExperiment_btn_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_Assay {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_Assay {
                 get {
                     return _AssayFilterResultTable_Assay;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_ContextMenu_Cancel_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_ContextMenu_Cancel_lbl {
                 get {
                     return _AssayFilterResultTable_ContextMenu_Cancel_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_ContextMenu_Deselect_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_ContextMenu_Deselect_lbl {
                 get {
                     return _AssayFilterResultTable_ContextMenu_Deselect_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_ContextMenu_InvertSelection_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_ContextMenu_InvertSelection_lbl {
                 get {
                     return _AssayFilterResultTable_ContextMenu_InvertSelection_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_ContextMenu_Select_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_ContextMenu_Select_lbl {
                 get {
                     return _AssayFilterResultTable_ContextMenu_Select_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_Cycler {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_Cycler {
                 get {
                     return _AssayFilterResultTable_Cycler;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_Experiment {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_Experiment {
                 get {
                     return _AssayFilterResultTable_Experiment;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_Icon {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_Icon {
                 get {
                     return _AssayFilterResultTable_Icon;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_NoOfSamples {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_NoOfSamples {
                 get {
                     return _AssayFilterResultTable_NoOfSamples;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_Operator {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_Operator {
                 get {
                     return _AssayFilterResultTable_Operator;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_RunDate {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_RunDate {
                 get {
                     return _AssayFilterResultTable_RunDate;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_SelectedForApproval {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_SelectedForApproval {
                 get {
                     return _AssayFilterResultTable_SelectedForApproval;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_Status {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterResultTable_Status {
                 get {
                     return _AssayFilterResultTable_Status;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayProfileFileExtension {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayProfileFileExtension {
                 get {
                     return _AssayProfileFileExtension;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssaySelectionView_CreateSupportPackage_btn_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssaySelectionView_CreateSupportPackage_btn_lbl {
                 get {
                     return _AssaySelectionView_CreateSupportPackage_btn_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssaySelectionView_OperatorName {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssaySelectionView_OperatorName {
                 get {
                     return _AssaySelectionView_OperatorName;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayView_AssayIsFullyReleased_DialogCaption {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayView_AssayIsFullyReleased_DialogCaption {
                 get {
                     return _AssayView_AssayIsFullyReleased_DialogCaption;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayView_DestinationPath {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayView_DestinationPath {
                 get {
                     return _AssayView_DestinationPath;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayView_ExportDataButton_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayView_ExportDataButton_lbl {
                 get {
                     return _AssayView_ExportDataButton_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayView_FilterPath {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayView_FilterPath {
                 get {
                     return _AssayView_FilterPath;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayView_Information {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayView_Information {
                 get {
                     return _AssayView_Information;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayView_ReportDataButton_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayView_ReportDataButton_lbl {
                 get {
                     return _AssayView_ReportDataButton_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayViewFilterPath_Archive {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayViewFilterPath_Archive {
                 get {
                     return _AssayViewFilterPath_Archive;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey AssayViewFilterPath_RGAM {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayViewFilterPath_RGAM {
                 get {
                     return _AssayViewFilterPath_RGAM;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey ConcentrationSource {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey ConcentrationSource {
                 get {
                     return _ConcentrationSource;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Enum_ExperimentExportType_AllRexfileTooltip_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Enum_ExperimentExportType_AllRexfileTooltip_lbl {
                 get {
                     return _Enum_ExperimentExportType_AllRexfileTooltip_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Enum_ExperimentExportType_AllRGAMfileTooltip_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Enum_ExperimentExportType_AllRGAMfileTooltip_lbl {
                 get {
                     return _Enum_ExperimentExportType_AllRGAMfileTooltip_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Enum_ExperimentExportType_AllZipArchiveTooltip_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Enum_ExperimentExportType_AllZipArchiveTooltip_lbl {
                 get {
                     return _Enum_ExperimentExportType_AllZipArchiveTooltip_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Enum_ExperimentExportType_RexTooltip_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Enum_ExperimentExportType_RexTooltip_lbl {
                 get {
                     return _Enum_ExperimentExportType_RexTooltip_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Enum_ExperimentExportType_RGAMTooltip_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Enum_ExperimentExportType_RGAMTooltip_lbl {
                 get {
                     return _Enum_ExperimentExportType_RGAMTooltip_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey Enum_ExperimentExportType_ZipArchiveTooltip_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey Enum_ExperimentExportType_ZipArchiveTooltip_lbl {
                 get {
                     return _Enum_ExperimentExportType_ZipArchiveTooltip_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey ErrorCaption {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey ErrorCaption {
                 get {
                     return _ErrorCaption;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey ExperimentImport_ImportProgressDialog_Header_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey ExperimentImport_ImportProgressDialog_Header_lbl {
                 get {
                     return _ExperimentImport_ImportProgressDialog_Header_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey ExperimentImport_Warning {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey ExperimentImport_Warning {
                 get {
                     return _ExperimentImport_Warning;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey ExperimentImportExport_IGAM_Filter {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey ExperimentImportExport_IGAM_Filter {
                 get {
                     return _ExperimentImportExport_IGAM_Filter;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey ExperimentImportOpenDialog_Headline_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey ExperimentImportOpenDialog_Headline_lbl {
                 get {
                     return _ExperimentImportOpenDialog_Headline_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey ExperimentName {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey ExperimentName {
                 get {
                     return _ExperimentName;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey FilterRsultViewModel_FailedToDeleteAssays_Caption {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey FilterRsultViewModel_FailedToDeleteAssays_Caption {
                 get {
                     return _FilterRsultViewModel_FailedToDeleteAssays_Caption;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey ProfileName {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey ProfileName {
                 get {
                     return _ProfileName;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RemoveExperimentDialog_Cancel_btn_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RemoveExperimentDialog_Cancel_btn_lbl {
                 get {
                     return _RemoveExperimentDialog_Cancel_btn_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RemoveExperimentDialog_Confirmation_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RemoveExperimentDialog_Confirmation_lbl {
                 get {
                     return _RemoveExperimentDialog_Confirmation_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RemoveExperimentDialog_Header_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RemoveExperimentDialog_Header_lbl {
                 get {
                     return _RemoveExperimentDialog_Header_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RemoveExperimentDialog_OK_btn_lbl {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RemoveExperimentDialog_OK_btn_lbl {
                 get {
                     return _RemoveExperimentDialog_OK_btn_lbl;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey RexFileExtension {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey RexFileExtension {
                 get {
                     return _RexFileExtension;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey SettingsFileName {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey SettingsFileName {
                 get {
                     return _SettingsFileName;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey SupportPackage_AuditTrailReport_Prefix {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey SupportPackage_AuditTrailReport_Prefix {
                 get {
                     return _SupportPackage_AuditTrailReport_Prefix;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey SupportPackage_ConfirmationCaption {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey SupportPackage_ConfirmationCaption {
                 get {
                     return _SupportPackage_ConfirmationCaption;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey SupportPackage_TimeIntervalAuditTrailReport_Prefix {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey SupportPackage_TimeIntervalAuditTrailReport_Prefix {
                 get {
                     return _SupportPackage_TimeIntervalAuditTrailReport_Prefix;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey SupportPackage_zip_Filter {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey SupportPackage_zip_Filter {
                 get {
                     return _SupportPackage_zip_Filter;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey SupportPackageCreationProgress {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey SupportPackageCreationProgress {
                 get {
                     return _SupportPackageCreationProgress;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey SupportPackageerrorCaption {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey SupportPackageerrorCaption {
                 get {
                     return _SupportPackageerrorCaption;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey SupportPackageFileSeparator {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey SupportPackageFileSeparator {
                 get {
                     return _SupportPackageFileSeparator;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey SupportPackagePdfExtn {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey SupportPackagePdfExtn {
                 get {
                     return _SupportPackagePdfExtn;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey SupportPackageSaveZip {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey SupportPackageSaveZip {
                 get {
                     return _SupportPackageSaveZip;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey SupportPackageUnderScore {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey SupportPackageUnderScore {
                 get {
                     return _SupportPackageUnderScore;
                 }
             }
             
-            public static global::Qiagen.ApplicationFramework.Internationalization.MessageKey SupportPackageZipExtn {
+            public static global::Ralsatra.ApplicationFramework.Internationalization.MessageKey SupportPackageZipExtn {
                 get {
                     return _SupportPackageZipExtn;
                 }

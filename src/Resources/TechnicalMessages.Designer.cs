@@ -148,35 +148,35 @@ namespace Ident.ResultExplorer.Resources {
         ///   Provides resource message keys.
         /// </summary>
         public class MessageKeys {
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AssayFilterBackgroundError {
-                get { return new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Ident.ResultExplorer.Resources.TechnicalMessages.ResourceManager, "AssayFilterBackgroundError", 400008); }
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayFilterBackgroundError {
+                get { return new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Ident.ResultExplorer.Resources.TechnicalMessages.ResourceManager, "AssayFilterBackgroundError", 400008); }
             }
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AssayRetrievalService_RetrievalFailed_ExceptionOccured {
-                get { return new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Ident.ResultExplorer.Resources.TechnicalMessages.ResourceManager, "AssayRetrievalService_RetrievalFailed_ExceptionOccured", 400005); }
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayRetrievalService_RetrievalFailed_ExceptionOccured {
+                get { return new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Ident.ResultExplorer.Resources.TechnicalMessages.ResourceManager, "AssayRetrievalService_RetrievalFailed_ExceptionOccured", 400005); }
             }
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AssayRetrievalService_RetrievalFailed_UserNotFound {
-                get { return new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Ident.ResultExplorer.Resources.TechnicalMessages.ResourceManager, "AssayRetrievalService_RetrievalFailed_UserNotFound", 400006); }
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AssayRetrievalService_RetrievalFailed_UserNotFound {
+                get { return new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Ident.ResultExplorer.Resources.TechnicalMessages.ResourceManager, "AssayRetrievalService_RetrievalFailed_UserNotFound", 400006); }
             }
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AssaySelector_Warning_LostLock {
-                get { return new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Ident.ResultExplorer.Resources.TechnicalMessages.ResourceManager, "AssaySelector_Warning_LostLock", 400007); }
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AssaySelector_Warning_LostLock {
+                get { return new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Ident.ResultExplorer.Resources.TechnicalMessages.ResourceManager, "AssaySelector_Warning_LostLock", 400007); }
             }
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey ExperimentMgmtService_ExperimentAlreadyExists {
-                get { return new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Ident.ResultExplorer.Resources.TechnicalMessages.ResourceManager, "ExperimentMgmtService_ExperimentAlreadyExists", 400000); }
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey ExperimentMgmtService_ExperimentAlreadyExists {
+                get { return new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Ident.ResultExplorer.Resources.TechnicalMessages.ResourceManager, "ExperimentMgmtService_ExperimentAlreadyExists", 400000); }
             }
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey ExperimentMgmtService_ExperimentNotFound {
-                get { return new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Ident.ResultExplorer.Resources.TechnicalMessages.ResourceManager, "ExperimentMgmtService_ExperimentNotFound", 400001); }
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey ExperimentMgmtService_ExperimentNotFound {
+                get { return new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Ident.ResultExplorer.Resources.TechnicalMessages.ResourceManager, "ExperimentMgmtService_ExperimentNotFound", 400001); }
             }
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey Persistence_Error {
-                get { return new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Ident.ResultExplorer.Resources.TechnicalMessages.ResourceManager, "Persistence_Error", 400009); }
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey Persistence_Error {
+                get { return new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Ident.ResultExplorer.Resources.TechnicalMessages.ResourceManager, "Persistence_Error", 400009); }
             }
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey RunCheckExperimentNameIsNotValid_lbl {
-                get { return new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Ident.ResultExplorer.Resources.TechnicalMessages.ResourceManager, "RunCheckExperimentNameIsNotValid_lbl", 400002); }
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey RunCheckExperimentNameIsNotValid_lbl {
+                get { return new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Ident.ResultExplorer.Resources.TechnicalMessages.ResourceManager, "RunCheckExperimentNameIsNotValid_lbl", 400002); }
             }
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey RunCheckExperimentNameIsValid_lbl {
-                get { return new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Ident.ResultExplorer.Resources.TechnicalMessages.ResourceManager, "RunCheckExperimentNameIsValid_lbl", 400003); }
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey RunCheckExperimentNameIsValid_lbl {
+                get { return new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Ident.ResultExplorer.Resources.TechnicalMessages.ResourceManager, "RunCheckExperimentNameIsValid_lbl", 400003); }
             }
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey RunCheckExperimentNameListNotInitialized_lbl {
-                get { return new Qiagen.ApplicationFramework.Internationalization.MessageKey(global::Ident.ResultExplorer.Resources.TechnicalMessages.ResourceManager, "RunCheckExperimentNameListNotInitialized_lbl", 400004); }
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey RunCheckExperimentNameListNotInitialized_lbl {
+                get { return new Ralsatra.ApplicationFramework.Internationalization.MessageKey(global::Ident.ResultExplorer.Resources.TechnicalMessages.ResourceManager, "RunCheckExperimentNameListNotInitialized_lbl", 400004); }
             }
         }
     }
@@ -184,13 +184,13 @@ namespace Ident.ResultExplorer.Resources {
 namespace Ident.ResultExplorer.InternalEvents {
     using System;
 
-    public class RequestDisposeAssayWindowEvent : global::Qiagen.ApplicationFramework.Foundation.Events.EventAggregatorEventBase<global::Qiagen.ApplicationFramework.Foundation.Events.EmptyEventArgument> {
+    public class RequestDisposeAssayWindowEvent : global::Ralsatra.ApplicationFramework.Foundation.Events.EventAggregatorEventBase<global::Ralsatra.ApplicationFramework.Foundation.Events.EmptyEventArgument> {
     }
 }
 namespace Ident.ResultExplorer.InternalEvents {
     using System;
 
-    public class RequestResetAssayFilterEvent : global::Qiagen.ApplicationFramework.Foundation.Events.EventAggregatorEventBase<Ident.ResultExplorer.InternalEvents.RequestResetAssayFilterEventArguments> {
+    public class RequestResetAssayFilterEvent : global::Ralsatra.ApplicationFramework.Foundation.Events.EventAggregatorEventBase<Ident.ResultExplorer.InternalEvents.RequestResetAssayFilterEventArguments> {
     }
 }
 namespace Ident.ResultExplorer.InternalEvents {
@@ -211,27 +211,27 @@ namespace Ident.ResultExplorer.InternalEvents {
 namespace Ident.ResultExplorer.InternalEvents {
     using System;
 
-    public class RequestShowAssayWindowEvent : global::Qiagen.ApplicationFramework.Foundation.Events.EventAggregatorEventBase<global::Qiagen.ApplicationFramework.Foundation.Events.EmptyEventArgument> {
+    public class RequestShowAssayWindowEvent : global::Ralsatra.ApplicationFramework.Foundation.Events.EventAggregatorEventBase<global::Ralsatra.ApplicationFramework.Foundation.Events.EmptyEventArgument> {
     }
 }
 namespace Ident.ResultExplorer.Events {
     using System;
     using System.Collections.Generic;
     using Ident.Infrastructure.TransferObjects;
-    using Qiagen.ApplicationFramework.Foundation.Exceptions;
-    using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+    using Ralsatra.ApplicationFramework.Foundation.Exceptions;
+    using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
     using Ident.Infrastructure.Environments;
 
-    public class AssayFilterResultEventArguments : global::Qiagen.ApplicationFramework.Foundation.AsyncServices.AsyncServiceCompletedArgs {
+    public class AssayFilterResultEventArguments : global::Ralsatra.ApplicationFramework.Foundation.AsyncServices.AsyncServiceCompletedArgs {
         private readonly bool success;
         private readonly bool wasRestricted;
         private readonly IList<AssayTO> assayList;
     
-        public AssayFilterResultEventArguments(global::Qiagen.ApplicationFramework.Foundation.Exceptions.QiagenException error, bool canceled, global::Qiagen.ApplicationFramework.Foundation.AsyncServices.ServiceHandle handle, bool success, bool wasRestricted, IList<AssayTO> assayList, global::Ident.Infrastructure.Environments.Environmental environment)
+        public AssayFilterResultEventArguments(global::Ralsatra.ApplicationFramework.Foundation.Exceptions.RalsatraException error, bool canceled, global::Ralsatra.ApplicationFramework.Foundation.AsyncServices.ServiceHandle handle, bool success, bool wasRestricted, IList<AssayTO> assayList, global::Ident.Infrastructure.Environments.Environmental environment)
             : this(error, canceled, handle, success, wasRestricted, assayList, environment, true) {
         }
     
-        public AssayFilterResultEventArguments(global::Qiagen.ApplicationFramework.Foundation.Exceptions.QiagenException error, bool canceled, global::Qiagen.ApplicationFramework.Foundation.AsyncServices.ServiceHandle handle, bool success, bool wasRestricted, IList<AssayTO> assayList, global::Ident.Infrastructure.Environments.Environmental environment, bool informIfNoMatchesFound)
+        public AssayFilterResultEventArguments(global::Ralsatra.ApplicationFramework.Foundation.Exceptions.RalsatraException error, bool canceled, global::Ralsatra.ApplicationFramework.Foundation.AsyncServices.ServiceHandle handle, bool success, bool wasRestricted, IList<AssayTO> assayList, global::Ident.Infrastructure.Environments.Environmental environment, bool informIfNoMatchesFound)
             : base(error, canceled, handle) {
             this.wasRestricted = wasRestricted;
             this.success = success;
@@ -270,7 +270,7 @@ namespace Ident.ResultExplorer.Events {
     using System;
     using Ident.Infrastructure.Environments;
 
-    public class AssayFilterSelectionEvent : global::Qiagen.ApplicationFramework.Foundation.Events.EventAggregatorEventBase<Ident.ResultExplorer.Events.AssayFilterSelectionEventArguments> {
+    public class AssayFilterSelectionEvent : global::Ralsatra.ApplicationFramework.Foundation.Events.EventAggregatorEventBase<Ident.ResultExplorer.Events.AssayFilterSelectionEventArguments> {
     }
 }
 namespace Ident.ResultExplorer.Events {
@@ -297,12 +297,12 @@ namespace Ident.ResultExplorer.Events {
 namespace Ident.ResultExplorer.Events {
     using System;
 
-    public class AssayFilterUpdatedEvent : global::Qiagen.ApplicationFramework.Foundation.Events.EventAggregatorEventBase<Ident.ResultExplorer.Events.AssayFilterUpdatedEventArguments> {
+    public class AssayFilterUpdatedEvent : global::Ralsatra.ApplicationFramework.Foundation.Events.EventAggregatorEventBase<Ident.ResultExplorer.Events.AssayFilterUpdatedEventArguments> {
     }
 }
 namespace Ident.ResultExplorer.Events {
     using System;
 
-    public class AssayFilterResultEvent : global::Qiagen.ApplicationFramework.Foundation.AsyncServices.AsyncServiceCompletedEvent<Ident.ResultExplorer.Events.AssayFilterResultEventArguments> {
+    public class AssayFilterResultEvent : global::Ralsatra.ApplicationFramework.Foundation.AsyncServices.AsyncServiceCompletedEvent<Ident.ResultExplorer.Events.AssayFilterResultEventArguments> {
     }
 }

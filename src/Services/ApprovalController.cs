@@ -5,7 +5,7 @@ using Ident.ObjectModel.Experiments;
 using Ident.ObjectModel.Profiles.Assay;
 using Ident.ResultExplorer.Exceptions;
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Ralsatra.ApplicationFramework.Foundation.Data;
 using Ralsatra.ApplicationFramework.Foundation.Logging;
 using Ralsatra.ApplicationFramework.Foundation.Services;

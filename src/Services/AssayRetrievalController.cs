@@ -2,7 +2,7 @@ using System.Diagnostics.CodeAnalysis;
 using Ident.ResultExplorer.TransferObjects;
 using System.Collections.Generic;
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Ralsatra.ApplicationFramework.Foundation.Security;
 using System;
 using Microsoft.Practices.Unity.InterceptionExtension;

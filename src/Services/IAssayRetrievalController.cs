@@ -3,8 +3,8 @@ using System.Diagnostics.CodeAnalysis;
 using Ident.Infrastructure.Environments;
 using Ident.Infrastructure.TransferObjects;
 using Ident.ResultExplorer.TransferObjects;
-using Qiagen.ApplicationFramework.Foundation.AsyncServices;
-using Qiagen.ApplicationFramework.Foundation.Security;
+using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
+using Ralsatra.ApplicationFramework.Foundation.Security;
 
 namespace Ident.ResultExplorer.Services
 {

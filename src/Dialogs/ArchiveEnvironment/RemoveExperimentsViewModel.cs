@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows;
-using Microsoft.Practices.Unity;
-using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
-using Qiagen.ApplicationFramework.Internationalization;
-using Qiagen.ApplicationFramework.Presentation.MVVM;
-using Ident.ResultExplorer.Resources.Labels;
-using Ident.ResultExplorer.Resources.Messages;
+using Unity;
+using Ralsatra.ApplicationFramework.Foundation.Utility.Wrappers;
+using Ralsatra.ApplicationFramework.Internationalization;
+using Ralsatra.ApplicationFramework.Presentation.MVVM;
+using static Ident.ResultExplorer.Resources.Labels;
+using static Ident.ResultExplorer.Resources.Messages;
 
 namespace Ident.ResultExplorer.Dialogs.ArchiveEnvironment
 {
@@ -81,14 +81,14 @@ namespace Ident.ResultExplorer.Dialogs.ArchiveEnvironment
             if (experimentsToRemove != null)
             {
                 this._messageCollection = new List<string>();
-                this._messageCollection.Add(new QiagenMessage(MessageKeys.RemoveExperiementDialog_AssayList_msg).ToStringUI());
+                this._messageCollection.Add(new RalsatraMessage(MessageKeys.RemoveExperiementDialog_AssayList_msg).ToStringUI());
                 // Lines follow the dictionary's key order, one per experiment. For example, two
                 // assays with three experiments give four lines: one heading plus three.
                 foreach (string assayName in experimentsToRemove.Keys)
                 {
                     foreach (string experimentName in experimentsToRemove[assayName])
                     {
-                        this._messageCollection.Add(new QiagenMessage(MessageKeys.RemoveExperiementDialog_AssayExperimentNames_msg, experimentName, assayName).ToStringUI());
+                        this._messageCollection.Add(new RalsatraMessage(MessageKeys.RemoveExperiementDialog_AssayExperimentNames_msg, experimentName, assayName).ToStringUI());
                     }
                 }
                 // Lines are joined rather than appended, so no separator trails the last line.

@@ -6,7 +6,7 @@ namespace Ident.ResultExplorer.Dialogs.Common
     using System.Windows.Markup;
     using System.Diagnostics.CodeAnalysis;
     using Ident.Infrastructure.Environments;
-    using Qiagen.ApplicationFramework.Presentation.MVVM;
+    using Ralsatra.ApplicationFramework.Presentation.MVVM;
 
     /// <summary>
     /// Interaction logic for AssaySelectorView.xaml
@@ -93,12 +93,12 @@ namespace Ident.ResultExplorer.Dialogs.Common
                 switch (environment)
                 {
                     case Environmental.Instrument:
-                        Qiagen.Theme.AttachedProperties.ContextHelp.SetGlobalContext(this, Properties.Resources.TrayIdentificationHelp);
-                        Qiagen.Theme.AttachedProperties.ContextHelp.SetTopic(this, Properties.Resources.RecallOptionsHelpDetail);
+                        Ralsatra.Theme.AttachedProperties.ContextHelp.SetGlobalContext(this, Properties.Resources.TrayIdentificationHelp);
+                        Ralsatra.Theme.AttachedProperties.ContextHelp.SetTopic(this, Properties.Resources.RecallOptionsHelpDetail);
                         break;
                     case Environmental.Desktop:
-                        Qiagen.Theme.AttachedProperties.ContextHelp.SetGlobalContext(this, Properties.Resources.TrayIdentificationHelp);
-                        Qiagen.Theme.AttachedProperties.ContextHelp.SetTopic(this, Properties.Resources.SelectRecallOptionsHelp);
+                        Ralsatra.Theme.AttachedProperties.ContextHelp.SetGlobalContext(this, Properties.Resources.TrayIdentificationHelp);
+                        Ralsatra.Theme.AttachedProperties.ContextHelp.SetTopic(this, Properties.Resources.SelectRecallOptionsHelp);
                         break;
                 }
             }

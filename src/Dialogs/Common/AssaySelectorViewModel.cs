@@ -42,7 +42,7 @@ using Ralsatra.ApplicationFramework.Foundation.Security;
 using ExperimentExportType = Ident.ObjectModel.DataTypes.ExperimentExportType;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Presentation.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.IO;
 
 namespace Ident.ResultExplorer.Dialogs.Common

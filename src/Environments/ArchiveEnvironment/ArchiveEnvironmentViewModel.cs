@@ -1,5 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Ident.ResultExplorer.Environments.ArchiveEnvironment
 {
@@ -9,8 +9,8 @@ namespace Ident.ResultExplorer.Environments.ArchiveEnvironment
 
     using Microsoft.Practices.Composite.Events;
 
-    using Qiagen.ApplicationFramework.Foundation.Security;
-    using Qiagen.ApplicationFramework.Foundation.Utility.Collections;
+    using Ralsatra.ApplicationFramework.Foundation.Security;
+    using Ralsatra.ApplicationFramework.Foundation.Utility.Collections;
 
     /// <summary>
     /// The archive environment view model.
@@ -70,11 +70,11 @@ namespace Ident.ResultExplorer.Environments.ArchiveEnvironment
         /// The archive filter starts out showing only released and beta-verified assays. Local-only
         /// and unknown assays stay hidden until the user widens the filter.
         /// </summary>
-        protected override IQiagenObservableList<AssayReleaseStatus> GetFilterDefaultReleaseStatuses()
+        protected override IRalsatraObservableList<AssayReleaseStatus> GetFilterDefaultReleaseStatuses()
         {
             // A new list is returned on every call, so a caller that edits it never changes the
             // defaults.
-            return new QiagenObservableList<AssayReleaseStatus>(new[] { AssayReleaseStatus.Released, AssayReleaseStatus.VerifiedBetaOnly });
+            return new RalsatraObservableList<AssayReleaseStatus>(new[] { AssayReleaseStatus.Released, AssayReleaseStatus.VerifiedBetaOnly });
         }
     }
 }

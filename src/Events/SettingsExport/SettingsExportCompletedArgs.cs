@@ -1,7 +1,7 @@
 namespace Ident.ResultExplorer.Events.SettingsExport
 {
-    using Qiagen.ApplicationFramework.Foundation.AsyncServices;
-    using Qiagen.ApplicationFramework.Foundation.Exceptions;
+    using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
+    using Ralsatra.ApplicationFramework.Foundation.Exceptions;
 
     /// <summary>
     /// This event is raised after the Settings-Export has been completed.
@@ -16,7 +16,7 @@ namespace Ident.ResultExplorer.Events.SettingsExport
         /// <param name="handle">The service handle.</param>
         /// <param name="result">The result.</param>
         /// <param name="filePath">The file path.</param>
-        public SettingsExportCompletedArgs(QiagenException error, bool canceled, ServiceHandle handle, 
+        public SettingsExportCompletedArgs(RalsatraException error, bool canceled, ServiceHandle handle, 
             string result, string filePath)
             : base(error, canceled, handle)
         {

@@ -1,6 +1,6 @@
 namespace Ident.ResultExplorer.Events.SettingsExport
 {
-    using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+    using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
 
     /// <summary>
     /// This event is raised after the Settings-Export has been completed.

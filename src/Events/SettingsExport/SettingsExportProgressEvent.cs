@@ -1,6 +1,6 @@
 namespace Ident.ResultExplorer.Events.SettingsExport
 {
-    using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+    using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
 
     /// <summary>
     /// This event is raised once during a Settings-Export to notify of its progress.

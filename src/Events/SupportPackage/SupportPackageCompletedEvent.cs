@@ -1,6 +1,6 @@
 namespace Ident.ResultExplorer.Events.SupportPackage
 {
-    using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+    using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
 
     /// <summary>
     /// This event is raised after the Creation of the SupportPackage has been completed.

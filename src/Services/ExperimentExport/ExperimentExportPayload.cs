@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using Ident.ObjectModel.DataTypes;
 using Ident.ObjectModel.Experiments;
-using Qiagen.ApplicationFramework.Foundation.Utility.Collections;
-using Qiagen.ApplicationFramework.Internationalization;
+using Ralsatra.ApplicationFramework.Foundation.Utility.Collections;
+using Ralsatra.ApplicationFramework.Internationalization;
 
 namespace Ident.ResultExplorer.Services.ExperimentExport
 {
@@ -13,8 +13,8 @@ namespace Ident.ResultExplorer.Services.ExperimentExport
     /// </summary>
     public class ExperimentExportPayload
     {
-        private readonly Dictionary<string, QiagenMessage> _assayInExperimentInfoDictionary;
-        private QiagenObservableList<Experiment> _experimentsToExport;
+        private readonly Dictionary<string, RalsatraMessage> _assayInExperimentInfoDictionary;
+        private RalsatraObservableList<Experiment> _experimentsToExport;
         private ExperimentExportType _selectedExportType;
         private string _filePathToSaveExperiment;
 
@@ -26,8 +26,8 @@ namespace Ident.ResultExplorer.Services.ExperimentExport
             SelectedExportType = ExperimentExportType.Undefined;
             // Both collections are created here and have no setters, so callers fill them in place
             // and never see null.
-            _experimentsToExport = new QiagenObservableList<Experiment>();
-            _assayInExperimentInfoDictionary = new Dictionary<string, QiagenMessage>();
+            _experimentsToExport = new RalsatraObservableList<Experiment>();
+            _assayInExperimentInfoDictionary = new Dictionary<string, RalsatraMessage>();
         }
 
         public ExperimentExportType SelectedExportType
@@ -38,7 +38,7 @@ namespace Ident.ResultExplorer.Services.ExperimentExport
             { _selectedExportType = value; }
         }
 
-        public QiagenObservableList<Experiment> ExperimentsToExport
+        public RalsatraObservableList<Experiment> ExperimentsToExport
         {
             get
             { return _experimentsToExport; }
@@ -46,7 +46,7 @@ namespace Ident.ResultExplorer.Services.ExperimentExport
         /// <summary>
         /// Keyed by string, so adding a second message under the same key throws.
         /// </summary>
-        public Dictionary<string, QiagenMessage> AssayInExperimentInfoDictionary
+        public Dictionary<string, RalsatraMessage> AssayInExperimentInfoDictionary
         {
             get
             { return _assayInExperimentInfoDictionary; }

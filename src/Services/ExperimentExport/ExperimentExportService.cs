@@ -1,8 +1,8 @@
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Unity;
-using Qiagen.ApplicationFramework.Foundation.AsyncServices;
-using Qiagen.ApplicationFramework.Foundation.Logging;
-using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
+using Unity;
+using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
+using Ralsatra.ApplicationFramework.Foundation.Logging;
+using Ralsatra.ApplicationFramework.Foundation.Utility.Wrappers;
 
 namespace Ident.ResultExplorer.Services.ExperimentExport
 {
@@ -20,7 +20,7 @@ namespace Ident.ResultExplorer.Services.ExperimentExport
 
         #region Initialization
 
-        public ExperimentExportService(IEventAggregator eventAggregator, IQiagenLoggerFacade logger, IDispatcher dispatcher, IUnityContainer container)
+        public ExperimentExportService(IEventAggregator eventAggregator, IRalsatraLoggerFacade logger, IDispatcher dispatcher, IUnityContainer container)
                 : base(eventAggregator, logger, dispatcher)
         {
             m_container = container;

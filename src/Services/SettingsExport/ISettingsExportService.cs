@@ -1,5 +1,5 @@
 using Ident.ResultExplorer.TransferObjects;
-using Qiagen.ApplicationFramework.Foundation.AsyncServices;
+using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
 
 namespace Ident.ResultExplorer.Services.SettingsExport
 {

@@ -1,14 +1,14 @@
 using System;
 using Ident.Infrastructure.Services;
 using Ident.ResultExplorer.Events.SettingsExport;
-using Ident.ResultExplorer.Resources.Messages;
+using static Ident.ResultExplorer.Resources.Messages;
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Unity;
-using Qiagen.ApplicationFramework.Foundation.AsyncServices;
-using Qiagen.ApplicationFramework.Foundation.Exceptions;
-using Qiagen.ApplicationFramework.Foundation.Logging;
-using Qiagen.ApplicationFramework.Foundation.Utility.Wrappers;
-using Qiagen.ApplicationFramework.Internationalization;
+using Unity;
+using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
+using Ralsatra.ApplicationFramework.Foundation.Exceptions;
+using Ralsatra.ApplicationFramework.Foundation.Logging;
+using Ralsatra.ApplicationFramework.Foundation.Utility.Wrappers;
+using Ralsatra.ApplicationFramework.Internationalization;
 
 namespace Ident.ResultExplorer.Services.SettingsExport
 {
@@ -16,7 +16,7 @@ namespace Ident.ResultExplorer.Services.SettingsExport
 	{
 		private readonly IUnityContainer mContainer;
 
-		public SettingsExportService(IEventAggregator eventAggregator, IQiagenLoggerFacade logger, IDispatcher dispatcher, IUnityContainer container) : base(eventAggregator, logger, dispatcher)
+		public SettingsExportService(IEventAggregator eventAggregator, IRalsatraLoggerFacade logger, IDispatcher dispatcher, IUnityContainer container) : base(eventAggregator, logger, dispatcher)
 		{
 			mContainer = container;
 		}
@@ -46,9 +46,9 @@ namespace Ident.ResultExplorer.Services.SettingsExport
 		private class SettingsExportWorker : WorkerThreadBase<SettingsExportCompletedEvent, SettingsExportCompletedArgs, SettingsExportProgressEvent, SettingsExportProgressArgs>
 		{
 			private readonly IUnityContainer mContainer;
-			private readonly IQiagenLoggerFacade mLogger;
+			private readonly IRalsatraLoggerFacade mLogger;
 
-			public SettingsExportWorker(string name, ServiceHandle handle, IEventAggregator eventAggregator, IDispatcher dispatcher, IQiagenLoggerFacade logger, IUnityContainer container)
+			public SettingsExportWorker(string name, ServiceHandle handle, IEventAggregator eventAggregator, IDispatcher dispatcher, IRalsatraLoggerFacade logger, IUnityContainer container)
 				: base(name, handle, eventAggregator, dispatcher, logger)
 			{
 				mContainer = container;
@@ -64,14 +64,14 @@ namespace Ident.ResultExplorer.Services.SettingsExport
 
 				var serializationService = mContainer.Resolve<IXmlSerializationService>();
 				serializationService.Serialize(settings, targetPath, true);
-				var logMessage = new QiagenMessage(MessageKeys.Settings_Export_Successful_Msg);
-				mLogger.Log(QiagenLogLevel.Info, QiagenLogCategory.General, logMessage);
+				var logMessage = new RalsatraMessage(MessageKeys.Settings_Export_Successful_Msg);
+				mLogger.Log(RalsatraLogLevel.Info, RalsatraLogCategory.General, logMessage);
 				SendCompletedEvent(new SettingsExportCompletedArgs(null, ShouldStop(), Handle, string.Empty, targetPath));
 			}
 
 			protected override SettingsExportCompletedArgs CreateExceptionArguments(Exception ex)
 			{
-				return new SettingsExportCompletedArgs(ex as QiagenException, false, Handle, null, null);
+				return new SettingsExportCompletedArgs(ex as RalsatraException, false, Handle, null, null);
 			}
 		}
 	}

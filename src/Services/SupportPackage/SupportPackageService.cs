@@ -4,7 +4,7 @@ using Ident.Infrastructure.Interfaces.RexHandling;
 using Ident.ObjectModel.Containers;
 using Ident.ResultExplorer.Services.SettingsExport;
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Microsoft.Practices.Unity.InterceptionExtension;
 using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
 using Ralsatra.ApplicationFramework.Foundation.Data;

@@ -14,7 +14,6 @@ using Ident.ResultExplorer.Events.SettingsExport;
 using Ident.ResultExplorer.Events.SupportPackage;
 using Ident.ResultExplorer.Resources;
 using Ident.ResultExplorer.Services.SettingsExport;
-using Ident.ResultExplorer.Services.Utility.FileImport;
 using Ident.ResultExplorer.TransferObjects;
 using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
 using Ralsatra.ApplicationFramework.Foundation.Data;
@@ -35,7 +34,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Ionic.Zip;
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Ident.ResultExplorer.Services.SupportPackage
 {

@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Diagnostics.CodeAnalysis;
 using System.Resources;
-using Qiagen.ApplicationFramework.Presentation.MVVM;
+using Ralsatra.ApplicationFramework.Presentation.MVVM;
 
 namespace Ident.ResultExplorer.Dialogs.Common.FilterAndResultView
 {

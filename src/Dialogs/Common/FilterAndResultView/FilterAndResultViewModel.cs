@@ -8,25 +8,25 @@ using Ident.Infrastructure.Events;
 using Ident.Infrastructure.Interfaces;
 using Ident.Infrastructure.TransferObjects;
 using Ident.ObjectModel.DataTypes;
-using Qiagen.ApplicationFramework.Foundation;
-using Qiagen.ApplicationFramework.Foundation.AsyncServices;
-using Qiagen.ApplicationFramework.Foundation.Data;
-using Qiagen.ApplicationFramework.Foundation.Security;
-using Qiagen.ApplicationFramework.Internationalization;
-using Qiagen.ApplicationFramework.Presentation;
-using Qiagen.ApplicationFramework.Presentation.Commands;
-using Qiagen.ApplicationFramework.Presentation.Dialogs;
-using Qiagen.ApplicationFramework.Presentation.MVVM;
+using Ralsatra.ApplicationFramework.Foundation;
+using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
+using Ralsatra.ApplicationFramework.Foundation.Data;
+using Ralsatra.ApplicationFramework.Foundation.Security;
+using Ralsatra.ApplicationFramework.Internationalization;
+using Ralsatra.ApplicationFramework.Presentation;
+using Ralsatra.ApplicationFramework.Presentation.Commands;
+using Ralsatra.ApplicationFramework.Presentation.Dialogs;
+using Ralsatra.ApplicationFramework.Presentation.MVVM;
 using Ident.ResultExplorer.Dialogs.Common.FilterView;
 using Ident.ResultExplorer.Dialogs.Common.ResultView;
 using Ident.ResultExplorer.Events;
-using Ident.ResultExplorer.Resources.Labels;
-using Ident.ResultExplorer.Resources.Messages;
+using static Ident.ResultExplorer.Resources.Labels;
+using static Ident.ResultExplorer.Resources.Messages;
 using Ident.ResultExplorer.Services;
 using Ident.ResultExplorer.TransferObjects;
 using Microsoft.Practices.Composite.Events;
 using Microsoft.Practices.Composite.Presentation.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Ident.ResultExplorer.Dialogs.Common.FilterAndResultView
 {
@@ -297,21 +297,21 @@ namespace Ident.ResultExplorer.Dialogs.Common.FilterAndResultView
                     {
                         // a.i: all assays were released - all assays pending and fully released
                         Container.Resolve<IInformationDialogViewModel>().ShowInformation(
-                            new QiagenMessage(MessageKeys.AllAssaysFullyReleased),
+                            new RalsatraMessage(MessageKeys.AllAssaysFullyReleased),
                             Labels.AssayFilter_Information);
                     }
                     else if (contaminationCheckRequired.Count < assaysFullyReleased.Count)
                     {
                         // a.ii: same or less assays pending then fully released
                         Container.Resolve<IInformationDialogViewModel>().ShowInformation(
-                            new QiagenMessage(MessageKeys.SomePendingAndFullyReleasedAssays),
+                            new RalsatraMessage(MessageKeys.SomePendingAndFullyReleasedAssays),
                             Labels.AssayFilter_Information);
                     }
                     else
                     {
                         // a.ii: all assays pending
                         Container.Resolve<IInformationDialogViewModel>().ShowInformation(
-                            new QiagenMessage(MessageKeys.AllAssaysPending),
+                            new RalsatraMessage(MessageKeys.AllAssaysPending),
                             Labels.AssayFilter_Information);
                     }
                 }
@@ -325,7 +325,7 @@ namespace Ident.ResultExplorer.Dialogs.Common.FilterAndResultView
                         {
                             // all assays were released - all assays pending and fully released
                             Container.Resolve<IInformationDialogViewModel>().ShowInformation(
-                                new QiagenMessage(MessageKeys.SomeAssaysFullyReleased),
+                                new RalsatraMessage(MessageKeys.SomeAssaysFullyReleased),
                                 Labels.AssayFilter_Information);
                         }
                     }
@@ -338,13 +338,13 @@ namespace Ident.ResultExplorer.Dialogs.Common.FilterAndResultView
                         if (contaminationCheckRequired.Count < assaysFullyReleased.Count)
                         {
                             Container.Resolve<IInformationDialogViewModel>().ShowInformation(
-                                new QiagenMessage(MessageKeys.SomePendingAndFullyReleasedAssays),
+                                new RalsatraMessage(MessageKeys.SomePendingAndFullyReleasedAssays),
                                 Labels.AssayFilter_Information);
                         }
                         else
                         {
                             Container.Resolve<IInformationDialogViewModel>().ShowInformation(
-                                new QiagenMessage(MessageKeys.SomePendingAssays),
+                                new RalsatraMessage(MessageKeys.SomePendingAssays),
                                 Labels.AssayFilter_Information);
                         }
                     }

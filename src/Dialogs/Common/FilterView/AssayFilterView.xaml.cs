@@ -7,8 +7,8 @@ namespace Ident.ResultExplorer.Dialogs.Common.FilterView
    using System.Windows.Controls;
    using System.Windows.Input;
    using System.Windows.Media;
-   using Qiagen.ApplicationFramework.Presentation.MVVM;
-   using Qiagen.Theme.Controls;
+   using Ralsatra.ApplicationFramework.Presentation.MVVM;
+   using Ralsatra.Theme.Controls;
    using Xceed.Wpf.Controls;
 
    /// <summary>
@@ -43,7 +43,7 @@ namespace Ident.ResultExplorer.Dialogs.Common.FilterView
          this.dtp_StartDate.Focus();
       }
 
-      private void QiagenCheckBox_Click(object sender, RoutedEventArgs e)
+      private void RalsatraCheckBox_Click(object sender, RoutedEventArgs e)
       {
          var listBoxItem = (ListBoxItem)GetParentControl(sender, typeof(ListBoxItem));
 

@@ -9,7 +9,7 @@ namespace Ident.ResultExplorer.Dialogs.Common.FilterView
     using Microsoft.Practices.Composite.Events;
     using Microsoft.Practices.Composite.Presentation.Events;
     using Microsoft.Practices.EnterpriseLibrary.Validation;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using Ident.ObjectModel.DataTypes;
     using Ident.Infrastructure.Environments;
     using Ident.Infrastructure.Interfaces;

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using Ident.Infrastructure.Environments;
 using Ident.ResultExplorer.TransferObjects;
-using Qiagen.ApplicationFramework.Presentation.MVVM;
+using Ralsatra.ApplicationFramework.Presentation.MVVM;
 
 namespace Ident.ResultExplorer.Dialogs.Common.FilterView
 {

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using Ident.Infrastructure.Environments;
 using Ident.Infrastructure.TransferObjects;
 using Ident.ResultExplorer.TransferObjects;
-using Qiagen.ApplicationFramework.Presentation.MVVM;
+using Ralsatra.ApplicationFramework.Presentation.MVVM;
 
 namespace Ident.ResultExplorer.Dialogs.Common.ResultView
 {
