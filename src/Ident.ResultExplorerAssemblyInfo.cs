@@ -13,6 +13,7 @@ namespace Ident.ResultExplorer
     using Ident.ResultExplorer.Dialogs.Common.FilterAndResultView;
     using Ident.ResultExplorer.Dialogs.Common.FilterView;
     using Ident.ResultExplorer.Dialogs.Common.ResultView;
+    using Ident.ResultExplorer.Environments.ArchiveEnvironment;
     using Ident.ResultExplorer.Services;
     using Ident.ResultExplorer.Services.ExperimentExport;
     using Ident.ResultExplorer.Services.ExperimentImport;

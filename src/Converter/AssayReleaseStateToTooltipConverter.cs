@@ -2,6 +2,8 @@ using System;
 using System.Globalization;
 using System.Windows.Data;
 using static Ident.ResultExplorer.Resources.Labels;
+using Ident.ResultExplorer.Resources;
+using MessageKeys = Ident.ResultExplorer.Resources.Messages.MessageKeys;
 using static Ident.ResultExplorer.Resources.Messages;
 using Ident.Infrastructure.TransferObjects;
 using Ident.ObjectModel.DataTypes;

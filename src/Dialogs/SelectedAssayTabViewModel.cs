@@ -10,6 +10,8 @@ namespace Ident.ResultExplorer.Dialogs
     using Ident.ObjectModel.Profiles.Assay;
     using static Ident.ResultExplorer.Resources.ErrorMessages;
     using static Ident.ResultExplorer.Resources.Labels;
+    using Ident.ResultExplorer.Resources;
+    using MessageKeys = Ident.ResultExplorer.Resources.ErrorMessages.MessageKeys;
     using Ident.ResultExplorer.Services;
     using Microsoft.Practices.Composite.Events;
     using Unity;

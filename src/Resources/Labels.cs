@@ -756,6 +756,18 @@ namespace Ident.ResultExplorer.Resources {
             }
         }
         
+        public static string Dialog_Caption {
+            get {
+                return ResourceManager.GetString("Dialog_Caption", _resourceCulture);
+            }
+        }
+        
+        public static string RemoveExperimentsDialog_Title {
+            get {
+                return ResourceManager.GetString("RemoveExperimentsDialog_Title", _resourceCulture);
+            }
+        }
+        
         /// <summary>
         ///   Helper class containing names of the used resources.
         /// </summary>

@@ -6,7 +6,6 @@ using Unity;
 using Ralsatra.ApplicationFramework.Foundation.Security;
 using System;
 using Microsoft.Practices.Unity.InterceptionExtension;
-using Ralsatra.ApplicationFramework.Foundation.Environments;
 using Ralsatra.ApplicationFramework.Foundation.Utility.Wrappers;
 using Ident.Infrastructure.Environments;
 using Ralsatra.ApplicationFramework.Foundation.Logging;

@@ -6,6 +6,7 @@ using Ident.Infrastructure.TransferObjects;
 using Ident.ObjectModel.DataTypes;
 using Ident.ObjectModel.Profiles.Assay;
 using Ident.ResultExplorer.Events;
+using Ident.ResultExplorer.Exceptions;
 using static Ident.ResultExplorer.Resources.TechnicalMessages;
 using Ident.ResultExplorer.TransferObjects;
 using CommonServiceLocator;

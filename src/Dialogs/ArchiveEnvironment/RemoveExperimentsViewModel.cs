@@ -7,6 +7,8 @@ using Ralsatra.ApplicationFramework.Foundation.Utility.Wrappers;
 using Ralsatra.ApplicationFramework.Internationalization;
 using Ralsatra.ApplicationFramework.Presentation.MVVM;
 using static Ident.ResultExplorer.Resources.Labels;
+using Ident.ResultExplorer.Resources;
+using MessageKeys = Ident.ResultExplorer.Resources.Messages.MessageKeys;
 using static Ident.ResultExplorer.Resources.Messages;
 
 namespace Ident.ResultExplorer.Dialogs.ArchiveEnvironment

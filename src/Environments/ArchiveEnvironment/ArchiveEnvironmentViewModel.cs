@@ -4,6 +4,7 @@ using Unity;
 namespace Ident.ResultExplorer.Environments.ArchiveEnvironment
 {
     using Infrastructure.Environments;
+    using Ident.ResultExplorer.Dialogs;
 
     using ObjectModel.DataTypes;
 

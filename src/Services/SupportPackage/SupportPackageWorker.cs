@@ -186,6 +186,33 @@ namespace Ident.ResultExplorer.Services.SupportPackage
         private ISettingsExportService SettingsExportService;
         #endregion
 
+        #region Constructor
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="SupportPackageWorker"/> class.
+        /// </summary>
+        public SupportPackageWorker(string name, ServiceHandle handle, IEventAggregator eventAggregator, IDispatcher dispatcher, IRalsatraLoggerFacade logger, IUnityContainer container, IRexFileExportService rexFileExportService, IAssayProfileExportService assayProfileExportService, ISettingsExportService settingsExportService)
+            : base(name, handle, eventAggregator, dispatcher, logger)
+        {
+            this.Dispatcher = dispatcher;
+            this.Logger = logger;
+            this.Container = container;
+            this.RexFileExportService = rexFileExportService;
+            this.AssayProfileExportService = assayProfileExportService;
+            this.SettingsExportService = settingsExportService;
+            // Each step sets its event once when it has finished; DoWork waits on them.
+            this.RexFileExportThreadStopEvent = new ManualResetEvent(false);
+            this.ExperimentReportThreadStopEvent = new ManualResetEvent(false);
+            this.ExperimentAuditThreadStopEvent = new ManualResetEvent(false);
+            this.TimeIntervalAuditThreadStopEvent = new ManualResetEvent(false);
+            this.ProfileExportThreadStopEvent = new ManualResetEvent(false);
+            this.SettingsExportThreadStopEvent = new ManualResetEvent(false);
+            this.InternalErrors = new List<RalsatraException>();
+            this.FailuresToDisplay = new List<RalsatraMessage>();
+        }
+
+        #endregion
+
         /// <summary>
         /// Creates the exception arguments.
         /// </summary>

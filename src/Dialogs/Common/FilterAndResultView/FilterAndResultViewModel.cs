@@ -21,6 +21,8 @@ using Ident.ResultExplorer.Dialogs.Common.FilterView;
 using Ident.ResultExplorer.Dialogs.Common.ResultView;
 using Ident.ResultExplorer.Events;
 using static Ident.ResultExplorer.Resources.Labels;
+using Ident.ResultExplorer.Resources;
+using MessageKeys = Ident.ResultExplorer.Resources.Messages.MessageKeys;
 using static Ident.ResultExplorer.Resources.Messages;
 using Ident.ResultExplorer.Services;
 using Ident.ResultExplorer.TransferObjects;

@@ -36,6 +36,7 @@ using Ident.Infrastructure.TransferObjects;
 using Ident.Infrastructure.Utility;
 using Ident.ObjectModel.DataTypes;
 using Ident.ObjectModel.Experiments;
+using Ident.ObjectModel.Profiles.Assay;
 using Ident.PersistenceAccess.Repositories;
 using Ident.ResultExplorer.Dialogs.ArchiveEnvironment;
 using Ident.ResultExplorer.Events;

@@ -1,0 +1,10 @@
+namespace Ident.Infrastructure.Constants
+{
+    /// <summary>
+    /// What an audit trail entry is about.
+    /// </summary>
+    public enum AuditTrailContext
+    {
+        AnalysisResult,
+    }
+}

@@ -1,0 +1,24 @@
+namespace Ident.Infrastructure.Interfaces
+{
+    using System.Collections.Generic;
+    using Ident.ObjectModel.Profiles.Assay;
+    using Ralsatra.ApplicationFramework.Foundation.Security;
+
+    /// <summary>
+    /// The stored assay profiles.
+    /// </summary>
+    public interface IAssayProfileRepository
+    {
+        /// <summary>
+        /// Gets the profile of the key, or null.
+        /// </summary>
+        AssayProfile GetByNameVersionAndMode(AssayProfileKey key);
+
+        /// <summary>
+        /// Gets the profile of the key with all its parts loaded, or null.
+        /// </summary>
+        AssayProfile GetByNameVersionAndModePrefetched(AssayProfileKey key);
+
+        IList<AssayProfile> GetAllAssayProfiles(ApplicationMode applicationMode);
+    }
+}

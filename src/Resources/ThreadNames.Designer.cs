@@ -1,0 +1,58 @@
+namespace Ident.ResultExplorer.Resources {
+    
+    
+    /// <summary>
+    ///   A strongly-typed resource class for the names of the module's worker threads.
+    /// </summary>
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public class ThreadNames {
+        
+        private static global::System.Resources.ResourceManager _resourceManager;
+        
+        private static global::System.Globalization.CultureInfo _resourceCulture;
+        
+        /// <summary>
+        ///   Returns the cached ResourceManager instance used by this class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        public static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(_resourceManager, null)) {
+                    global::System.Threading.Interlocked.CompareExchange(ref _resourceManager, new global::System.Resources.ResourceManager("Ident.ResultExplorer.Resources.ThreadNames", typeof(ThreadNames).Assembly), null);
+                }
+                return _resourceManager;
+            }
+        }
+        
+        /// <summary>
+        ///   Overrides the current thread's CurrentUICulture for all lookups through this class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        public static global::System.Globalization.CultureInfo Culture {
+            get {
+                return _resourceCulture;
+            }
+            set {
+                _resourceCulture = value;
+            }
+        }
+        
+        public static string ExperimentExportService {
+            get {
+                return ResourceManager.GetString("ExperimentExportService", _resourceCulture);
+            }
+        }
+        
+        public static string ExperimentImportService_WorkerThread_Name {
+            get {
+                return ResourceManager.GetString("ExperimentImportService_WorkerThread_Name", _resourceCulture);
+            }
+        }
+        
+        public static string SupportPackageService_WorkerThread_Name {
+            get {
+                return ResourceManager.GetString("SupportPackageService_WorkerThread_Name", _resourceCulture);
+            }
+        }
+    }
+}
