@@ -9,8 +9,16 @@ namespace Ident.Infrastructure.Environments
         Desktop,
         Research,
         Approval,
-        Unreleased,
-        Released,
         Archive,
+
+        /// <summary>
+        /// The approval environment, whose lists hold the assays not fully released.
+        /// </summary>
+        Unreleased = Approval,
+
+        /// <summary>
+        /// The archive environment, whose lists hold the released assays.
+        /// </summary>
+        Released = Archive,
     }
 }

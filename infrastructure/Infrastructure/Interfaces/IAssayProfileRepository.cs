@@ -20,5 +20,10 @@ namespace Ident.Infrastructure.Interfaces
         AssayProfile GetByNameVersionAndModePrefetched(AssayProfileKey key);
 
         IList<AssayProfile> GetAllAssayProfiles(ApplicationMode applicationMode);
+
+        /// <summary>
+        /// Stores the profile, replacing a stored one of the same key (the host loads profile files).
+        /// </summary>
+        void SaveOrUpdate(AssayProfile assayProfile);
     }
 }

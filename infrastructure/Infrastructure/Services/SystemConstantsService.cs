@@ -4,33 +4,34 @@ namespace Ident.Infrastructure.Services
     using Ident.Infrastructure.Interfaces;
 
     /// <summary>
-    /// The limits and secrets the application is configured with.
+    /// The limits and secrets the application is configured with: the host sets them from its
+    /// settings (the static ones once at start, the others on the instance it registers).
     /// </summary>
     public class SystemConstantsService : ISystemConstantsService
     {
         /// <summary>
-        /// Gets the user name prefix of service users.
+        /// Gets or sets the user name prefix of service users.
         /// </summary>
-        public static string ServiceUserName => throw new NotImplementedException(); // TODO(services): read from the settings
+        public static string ServiceUserName { get; set; }
 
-        public static string PdfUserPassword => throw new NotImplementedException(); // TODO(services): read from the settings
+        public static string PdfUserPassword { get; set; }
 
-        public static string PdfOwnerPassword => throw new NotImplementedException(); // TODO(services): read from the settings
+        public static string PdfOwnerPassword { get; set; }
 
-        public int MaxCyclerSerialNumberLength => throw new NotImplementedException(); // TODO(services)
+        public int MaxCyclerSerialNumberLength { get; set; }
 
-        public int MaxSampleIdLength => throw new NotImplementedException(); // TODO(services)
+        public int MaxSampleIdLength { get; set; }
 
-        public int MaxNumberOfSamplesForFilter => throw new NotImplementedException(); // TODO(services)
+        public int MaxNumberOfSamplesForFilter { get; set; }
 
-        public int MaxExperimentNameLength => throw new NotImplementedException(); // TODO(services)
+        public int MaxExperimentNameLength { get; set; }
 
-        public DateTime MinFilterDate => throw new NotImplementedException(); // TODO(services)
+        public DateTime MinFilterDate { get; set; }
 
-        public int AssaysForApprovalAndArchiveWarningQuerySize => throw new NotImplementedException(); // TODO(services)
+        public int AssaysForApprovalAndArchiveWarningQuerySize { get; set; }
 
-        public int GetAssaysForApprovalAndArchiveMaxQuerySize => throw new NotImplementedException(); // TODO(services)
+        public int GetAssaysForApprovalAndArchiveMaxQuerySize { get; set; }
 
-        public string SupportPackagePassword => throw new NotImplementedException(); // TODO(services)
+        public string SupportPackagePassword { get; set; }
     }
 }

@@ -118,7 +118,7 @@ namespace Ident.ResultExplorer.Dialogs.Common
                 return;
             }
             _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/ResultExplorer;component/dialogs/common/assayselectorview.xaml", System.UriKind.Relative);
+            System.Uri resourceLocater = new System.Uri("/Ident.ResultExplorer;component/dialogs/common/assayselectorview.xaml", System.UriKind.Relative);
             
             System.Windows.Application.LoadComponent(this, resourceLocater);
         }

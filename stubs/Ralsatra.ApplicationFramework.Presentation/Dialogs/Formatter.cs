@@ -9,7 +9,7 @@ namespace Ralsatra.ApplicationFramework.Presentation.Dialogs
         /// <summary>The message text as it is.</summary>
         None,
 
-        /// <summary>Each part of a joined message on a line of its own.</summary>
+        /// <summary>The comma-separated parts of the text on lines of their own.</summary>
         FormatLine
     }
 }

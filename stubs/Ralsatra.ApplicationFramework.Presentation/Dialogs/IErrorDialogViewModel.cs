@@ -11,8 +11,8 @@ namespace Ralsatra.ApplicationFramework.Presentation.Dialogs
     {
         MessageBoxResult ShowError(RalsatraMessageBase message, string caption);
 
-        /// <param name="showDetails">Whether the dialog offers the message's details.</param>
+        /// <param name="showCancel">Whether the dialog offers Cancel besides OK.</param>
         /// <param name="formatter">How the message is laid out.</param>
-        MessageBoxResult ShowError(RalsatraMessageBase message, string caption, bool showDetails, Formatter formatter);
+        MessageBoxResult ShowError(RalsatraMessageBase message, string caption, bool showCancel, Formatter formatter);
     }
 }

@@ -10,8 +10,8 @@ namespace Ralsatra.ApplicationFramework.Presentation.Dialogs
     {
         void ShowInformation(RalsatraMessageBase message, string caption);
 
-        /// <param name="showDetails">Whether the dialog offers the message's details.</param>
+        /// <param name="asWarning">Whether the dialog shows the warning icon instead of the information icon.</param>
         /// <param name="formatter">How the message is laid out.</param>
-        void ShowInformation(RalsatraMessageBase message, string caption, bool showDetails, Formatter formatter);
+        void ShowInformation(RalsatraMessageBase message, string caption, bool asWarning, Formatter formatter);
     }
 }

@@ -6,6 +6,7 @@ namespace Ident.Infrastructure.Interfaces.Plugins
     using Ident.ObjectModel.Profiles.Assay;
     using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
     using Ralsatra.ApplicationFramework.Presentation.MVVM;
+    using Unity;
 
     /// <summary>
     /// A loaded analysis plug-in.
@@ -13,6 +14,13 @@ namespace Ident.Infrastructure.Interfaces.Plugins
     public interface IPlugin
     {
         PluginKey PluginKey { get; }
+
+        /// <summary>
+        /// Registers the plug-in's services (IPluginBehaviorService, IPluginReportGenerationService,
+        /// IPluginPlotsAndResultsViewModel, ...) in the container the plug-in manager gives it, a
+        /// child of the application's container.
+        /// </summary>
+        void RegisterServices(IUnityContainer container);
     }
 
     /// <summary>

@@ -1,10 +1,12 @@
 namespace Ident.Infrastructure.Services.RexAndRetFileServices.RexExport
 {
-    using System;
     using Ident.Infrastructure.Interfaces.RexHandling;
     using Ident.ObjectModel.Experiments;
+    using Microsoft.Practices.Composite.Events;
     using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
     using Ralsatra.ApplicationFramework.Foundation.Exceptions;
+    using Ralsatra.ApplicationFramework.Foundation.Logging;
+    using Ralsatra.ApplicationFramework.Foundation.Utility.Wrappers;
 
     /// <summary>
     /// What a rex file export writes where.
@@ -44,14 +46,29 @@ namespace Ident.Infrastructure.Services.RexAndRetFileServices.RexExport
     }
 
     /// <summary>
-    /// Exports experiments to rex files.
+    /// Exports experiments to rex files: the experiment's XML written by the XML serialization
+    /// service, replacing the file.
     /// </summary>
-    public class RexFileExportService : IRexFileExportService
+    public class RexFileExportService : BackgroundServiceBase, IRexFileExportService
     {
+        private readonly IXmlSerializationService serializationService;
+
+        public RexFileExportService(IEventAggregator eventAggregator, IRalsatraLoggerFacade logger, IDispatcher dispatcher, IXmlSerializationService serializationService)
+            : base(eventAggregator, logger, dispatcher)
+        {
+            this.serializationService = serializationService;
+        }
+
         public void ExportRexFileAsync(ServiceHandle handle, RexFileExportArgs args)
         {
-            // TODO(services): write args.Experiment to args.Path on a worker and publish RexFileExportCompletedEvent.
-            throw new NotImplementedException();
+            this.Run<RexFileExportCompletedEvent, RexFileExportCompletedArgs>(
+                handle,
+                () =>
+                {
+                    this.serializationService.Serialize(args.Experiment, args.Path, true);
+                    return new RexFileExportCompletedArgs(null, false, handle, args.Path);
+                },
+                error => new RexFileExportCompletedArgs(error, false, handle, args.Path));
         }
     }
 }
