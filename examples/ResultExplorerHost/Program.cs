@@ -97,7 +97,7 @@ namespace ResultExplorerHost
             return failed ? 1 : 0;
         }
 
-        private static IUnityContainer CreateContainer(HostSettings settings)
+        public static IUnityContainer CreateContainer(HostSettings settings)
         {
             var c = new UnityContainer();
 

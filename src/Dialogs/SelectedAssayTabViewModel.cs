@@ -155,8 +155,17 @@ namespace Ident.ResultExplorer.Dialogs
             {
                 var dialog = this.Container.Resolve<IErrorDialogViewModel>();
                 var errorMessage = new RalsatraMessage(MessageKeys.Approval_NoMatchingAssayProfileForExperiment_msg);
-                dialog.ShowError(errorMessage, Labels.Approval_MissingAssayProfile_lbl);
+                ShowMissingProfileError(dialog, errorMessage);
             }
+        }
+
+        /// <summary>
+        /// Shows the error; a method of its own because the dialog's answer is a WPF type, which
+        /// Mono cannot load: the tab's load does not mention it and so runs there.
+        /// </summary>
+        private static void ShowMissingProfileError(IErrorDialogViewModel dialog, RalsatraMessage errorMessage)
+        {
+            dialog.ShowError(errorMessage, Labels.Approval_MissingAssayProfile_lbl);
         }
 
         /// <summary>

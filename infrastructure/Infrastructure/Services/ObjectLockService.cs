@@ -8,9 +8,10 @@ namespace Ident.Infrastructure.Services
     using Ralsatra.ApplicationFramework.Foundation.Security;
 
     /// <summary>
-    /// Locks objects in the store for the signed-in user and the named user of locks (a lock is
-    /// theirs again when they ask again). Locks last until removed or until the service that took
-    /// them is disposed; they do not expire, so none is lost to another user.
+    /// Locks objects (by id) in the store for the user signed in at <see cref="Initialize"/>. A lock
+    /// is taken over, and lost by its holder, when it was not renewed within
+    /// <see cref="LockTimeout"/> or when the same user asks for it from the same kind of screen
+    /// again; otherwise it lasts until removed or until its holder is disposed.
     /// </summary>
     public class ObjectLockService : IObjectLockService
     {
@@ -18,6 +19,7 @@ namespace Ident.Infrastructure.Services
         private readonly ISessionController sessionController;
         private readonly HashSet<int> taken = new HashSet<int>();
         private string serviceIdentifier;
+        private string userName;
 
         public ObjectLockService(InMemoryStore store, ISessionController sessionController)
         {
@@ -27,26 +29,43 @@ namespace Ident.Infrastructure.Services
 
         public event EventHandler<LostObjectLockEventArgs> LostObjectLock;
 
-        private string UserName => this.sessionController.CurrentSession.CurrentUser.UserName;
+        /// <summary>
+        /// Gets or sets the time after which a lock not renewed may be taken over (the host sets it
+        /// from its settings); null: locks do not expire.
+        /// </summary>
+        public static TimeSpan? LockTimeout { get; set; }
 
+        /// <summary>
+        /// Takes the locks from now on for the signed-in user and the named user of locks.
+        /// </summary>
         public void Initialize(string serviceIdentifier)
         {
             this.serviceIdentifier = serviceIdentifier;
+            this.userName = this.sessionController.CurrentSession.CurrentUser.UserName;
         }
 
         public ObjectLockResult TryToAcquireLockForObject(int objectId)
         {
+            ObjectLock previous;
             lock (this.store)
             {
-                if (this.store.ObjectLocks.TryGetValue(objectId, out var objectLock) && !this.IsMine(objectLock))
+                this.store.ObjectLocks.TryGetValue(objectId, out previous);
+                if (previous != null && previous.Holder != this && !(previous.UserName == this.userName && previous.ServiceIdentifier == this.serviceIdentifier)
+                    && !(DateTime.UtcNow - previous.RenewedUtc > LockTimeout))
                 {
-                    return new ObjectLockResult(false, objectLock.UserName);
+                    return new ObjectLockResult(false, previous.UserName);
                 }
 
-                this.store.ObjectLocks[objectId] = new ObjectLock(this.serviceIdentifier, this.UserName);
+                this.store.ObjectLocks[objectId] = new ObjectLock(this, this.serviceIdentifier, this.userName);
                 this.taken.Add(objectId);
-                return new ObjectLockResult(true, this.UserName);
             }
+
+            if (previous != null && previous.Holder != this)
+            {
+                previous.Holder.LostObjectLock?.Invoke(previous.Holder, new LostObjectLockEventArgs(objectId));
+            }
+
+            return new ObjectLockResult(true, this.userName);
         }
 
         public ObjectLockResult TryToUpdateLockForObject(int objectId)
@@ -54,7 +73,13 @@ namespace Ident.Infrastructure.Services
             lock (this.store)
             {
                 this.store.ObjectLocks.TryGetValue(objectId, out var objectLock);
-                return new ObjectLockResult(objectLock != null && this.IsMine(objectLock), objectLock?.UserName);
+                if (objectLock?.Holder != this)
+                {
+                    return new ObjectLockResult(false, objectLock?.UserName);
+                }
+
+                objectLock.RenewedUtc = DateTime.UtcNow;
+                return new ObjectLockResult(true, this.userName);
             }
         }
 
@@ -62,7 +87,7 @@ namespace Ident.Infrastructure.Services
         {
             lock (this.store)
             {
-                if (this.store.ObjectLocks.TryGetValue(objectId, out var objectLock) && this.IsMine(objectLock))
+                if (this.store.ObjectLocks.TryGetValue(objectId, out var objectLock) && objectLock.Holder == this)
                 {
                     this.store.ObjectLocks.Remove(objectId);
                 }
@@ -72,7 +97,7 @@ namespace Ident.Infrastructure.Services
         }
 
         /// <summary>
-        /// Removes the locks this service took.
+        /// Removes the locks this service holds.
         /// </summary>
         public void Dispose()
         {
@@ -81,7 +106,28 @@ namespace Ident.Infrastructure.Services
                 this.RemoveObjectLock(objectId);
             }
         }
+    }
 
-        private bool IsMine(ObjectLock objectLock) => Equals(objectLock.Holder, this.serviceIdentifier) && objectLock.UserName == this.UserName;
+    /// <summary>
+    /// A lock on an object: the service holding it, for which user of locks and user, and when it
+    /// was last taken or renewed (UTC).
+    /// </summary>
+    public class ObjectLock
+    {
+        public ObjectLock(ObjectLockService holder, string serviceIdentifier, string userName)
+        {
+            this.Holder = holder;
+            this.ServiceIdentifier = serviceIdentifier;
+            this.UserName = userName;
+            this.RenewedUtc = DateTime.UtcNow;
+        }
+
+        public ObjectLockService Holder { get; }
+
+        public string ServiceIdentifier { get; }
+
+        public string UserName { get; }
+
+        public DateTime RenewedUtc { get; set; }
     }
 }

@@ -1,6 +1,7 @@
 namespace Ident.PersistenceAccess.Repositories
 {
     using System.Collections.Generic;
+    using Ident.Infrastructure.Services;
     using Ident.ObjectModel.ApplicationSettings;
     using Ident.ObjectModel.AuditTrail;
     using Ident.ObjectModel.Experiments;
@@ -23,7 +24,7 @@ namespace Ident.PersistenceAccess.Repositories
         public List<AuditTrailMessage> AuditTrailMessages { get; } = new List<AuditTrailMessage>();
 
         /// <summary>
-        /// Gets the locks on objects by object id, with the holder of each.
+        /// Gets the locks on objects by object id (see ObjectLockService).
         /// </summary>
         public Dictionary<int, ObjectLock> ObjectLocks { get; } = new Dictionary<int, ObjectLock>();
 
@@ -41,21 +42,5 @@ namespace Ident.PersistenceAccess.Repositories
         /// Gets a new id, unique in the store.
         /// </summary>
         public int NextId() => ++this.lastId;
-    }
-
-    /// <summary>
-    /// A lock on an object: the holder (a lock service) and its user.
-    /// </summary>
-    public class ObjectLock
-    {
-        public ObjectLock(object holder, string userName)
-        {
-            this.Holder = holder;
-            this.UserName = userName;
-        }
-
-        public object Holder { get; }
-
-        public string UserName { get; }
     }
 }

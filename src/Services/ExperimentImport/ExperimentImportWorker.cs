@@ -131,7 +131,7 @@ namespace Ident.ResultExplorer.Services.ExperimentImport
                     {
                         // Only interfaces named exactly IList or IEnumerable are followed; other
                         // interface-typed properties are left untouched.
-                        if ((propertyInfo.PropertyType.Name == "IList" || propertyInfo.PropertyType.Name == "IEnumerable") && propertyInfo.PropertyType.IsGenericType)
+                        if ((propertyInfo.PropertyType.Name == "IList`1" || propertyInfo.PropertyType.Name == "IEnumerable`1") && propertyInfo.PropertyType.IsGenericType)
                         {
                             IList genericList = propertyInfo.GetValue(obj, null) as IList;
                             if (genericList != null)

@@ -295,12 +295,11 @@ namespace Ident.ResultExplorer.Services.SupportPackage
 
             // Export assay profile
             this.ExportAssayProfile(this.Payload.SelectedAssayName);
-            // Settings export is not awaited, so its file may still be missing when the logs and
-            // zip are created.
             WaitHandle.WaitAll(new[] { this.ProfileExportThreadStopEvent });
             
             // Export Settings
             this.ExportSettings();
+            WaitHandle.WaitAll(new[] { this.SettingsExportThreadStopEvent });
             
             // Create log files
             try
@@ -1204,12 +1203,19 @@ namespace Ident.ResultExplorer.Services.SupportPackage
                                 // Multiline entry? -> flush
                                 if (lastLogTime < endDate)
                                 {
-                                    sw.WriteLine(multilineEntry.ToString());
+                                    sw.Write(multilineEntry.ToString());
                                 }
                                 multilineEntry.Clear();
                                 // Returning inside both using blocks still disposes the writer, so
                                 // the flushed lines reach the destination file.
                                 return;
+                            }
+
+                            // Continuation lines before the first line inside the window belong
+                            // to an entry before the window, so they are dropped too.
+                            if (lastLogTime == DateTime.MaxValue)
+                            {
+                                multilineEntry.Clear();
                             }
 
                             // Normal log-line? -> flush multiline buffer
@@ -1218,7 +1224,7 @@ namespace Ident.ResultExplorer.Services.SupportPackage
                                 // A new timestamped line closes the previous multiline entry, so
                                 // its buffered continuation lines are written before it to keep
                                 // file order.
-                                sw.WriteLine(multilineEntry.ToString());
+                                sw.Write(multilineEntry.ToString());
                                 multilineEntry.Clear();
                             }
 
@@ -1231,6 +1237,12 @@ namespace Ident.ResultExplorer.Services.SupportPackage
                         // Multiline messages:
                         multilineEntry.AppendLine(line);
                     }
+                }
+
+                // Continuation lines of the last entry inside the window end the file.
+                if (lastLogTime <= endDate)
+                {
+                    sw.Write(multilineEntry.ToString());
                 }
             }
         }
