@@ -180,7 +180,7 @@ namespace ResultExplorerHost
                     a.ToList().ForEach(Import);
                     break;
                 case "list":
-                    List(a[0] == "released", DateTime.Parse(a[1], CultureInfo.InvariantCulture), DateTime.Parse(a[2], CultureInfo.InvariantCulture), a.Skip(3));
+                    List(a[0] == "released", ParseDate(a[1]), ParseDate(a[2]), a.Skip(3));
                     break;
                 case "show":
                     Show(a[0], a[1]);
@@ -219,13 +219,18 @@ namespace ResultExplorerHost
             Console.WriteLine(result.Error == null ? "imported " + file + " as experiment " + result.ExperimentName : "not imported " + file + ": " + result.Error.Message);
         }
 
-        private static void List(bool released, DateTime from, DateTime to, IEnumerable<string> options)
+        /// <summary>
+        /// A date yyyy-MM-dd, or "-" for none (the filter's date stays unset).
+        /// </summary>
+        private static DateTime? ParseDate(string text) => text == "-" ? (DateTime?)null : DateTime.Parse(text, CultureInfo.InvariantCulture);
+
+        private static void List(bool released, DateTime? from, DateTime? to, IEnumerable<string> options)
         {
             var filter = new AssayFilterTO
             {
                 ApplicationMode = container.Resolve<ISessionController>().CurrentSession.Mode,
-                DateFrom = from.ToUniversalTime(),
-                DateTo = to.AddDays(1).AddSeconds(-1).ToUniversalTime(),
+                DateFrom = from?.ToUniversalTime(),
+                DateTo = to?.AddDays(1).AddSeconds(-1).ToUniversalTime(),
             };
             foreach (var option in options.Select(o => o.Split(new[] { '=' }, 2)))
             {
