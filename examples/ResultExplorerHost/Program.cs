@@ -1,8 +1,10 @@
 // The example host of the ResultExplorer module: it does the host application's part and no more.
 // ResultExplorerModule.Initialize() registers the module's services and also its WPF views; WPF cannot
 // load under Mono (no PresentationFramework: the whole method fails there). So this program repeats
-// Initialize's SERVICE registrations only (same interfaces, classes and lifetimes) and registers no
-// view and no view model.
+// Initialize's registrations of the services and of the view models that the list job runs through
+// (same interfaces, classes and lifetimes), and registers no view. The one view model that Mono cannot
+// load, AssayFilterResultViewModel (its fields and signatures use WPF types), gets a placeholder: the
+// list job prints the result event that it would receive.
 // Start: mono ResultExplorerHost.exe <settings file> <job> [arguments] [<job> [arguments]] ...
 namespace ResultExplorerHost
 {
@@ -31,6 +33,11 @@ namespace ResultExplorerHost
     using Ident.ObjectModel.Plugin;
     using Ident.ObjectModel.Profiles.Assay;
     using Ident.PersistenceAccess.Repositories;
+    using Ident.ResultExplorer.Dialogs;
+    using Ident.ResultExplorer.Dialogs.Common.FilterAndResultView;
+    using Ident.ResultExplorer.Dialogs.Common.FilterView;
+    using Ident.ResultExplorer.Dialogs.Common.ResultView;
+    using Ident.ResultExplorer.Environments.ArchiveEnvironment;
     using Ident.ResultExplorer.Events;
     using Ident.ResultExplorer.Events.ExperimentExport;
     using Ident.ResultExplorer.Events.ExperimentImport;
@@ -53,6 +60,7 @@ namespace ResultExplorerHost
     using Ralsatra.ApplicationFramework.Foundation.Utility.Settings;
     using Ralsatra.ApplicationFramework.Foundation.Utility.Wrappers;
     using Ralsatra.ApplicationFramework.Internationalization;
+    using Ralsatra.ApplicationFramework.Presentation.MVVM;
     using Ralsatra.GalteLin.Model;
     using Ralsatra.GalteLin.Services;
     using Unity;
@@ -60,7 +68,7 @@ namespace ResultExplorerHost
 
     public static class Program
     {
-        private static readonly string[] JobNames = { "load-profiles", "import", "list", "show", "export", "export-settings", "support-package" };
+        private static readonly string[] JobNames = { "load-profiles", "import", "list", "show", "lock", "export", "export-settings", "support-package" };
         private static readonly TimeSpan Timeout = TimeSpan.FromMinutes(2);
         private static IUnityContainer container;
         private static IList<AssayTO> listedAssays = new List<AssayTO>();
@@ -71,11 +79,11 @@ namespace ResultExplorerHost
             {
                 Console.WriteLine("usage: ResultExplorerHost.exe <settings file> <job> [arguments] ... with jobs: load-profiles <file>..., import <file>...,"
                     + " list released|unreleased <from yyyy-MM-dd> <to yyyy-MM-dd> [assays=|status=|release=|experiment=|samples=|operator=|cycler=<a,b>]...,"
-                    + " show <experiment> <assay> (of the last list), export <export type> <target> <experiment>..., export-settings <file>, support-package <experiment> <assay>");
+                    + " show <experiment> <assay> (of the last list), lock <experiment> <assay> <user> (of the last list), export <export type> <target> <experiment>..., export-settings <file>, support-package <experiment> <assay>");
                 return 2;
             }
 
-            container = CreateContainer(new HostSettings(args[0]));
+            CreateContainer(new HostSettings(args[0]));
             var failed = false;
             for (var i = 1; i < args.Length;)
             {
@@ -97,9 +105,12 @@ namespace ResultExplorerHost
             return failed ? 1 : 0;
         }
 
+        /// <summary>
+        /// Sets up the container that the jobs then run on.
+        /// </summary>
         public static IUnityContainer CreateContainer(HostSettings settings)
         {
-            var c = new UnityContainer();
+            var c = container = new UnityContainer();
 
             // The framework's replacements.
             GlobalApplicationSettings.LogDirectoryPath = settings.PathOf("logFolder");
@@ -127,7 +138,18 @@ namespace ResultExplorerHost
             SystemConstantsService.ServiceUserName = settings["serviceUserName"];
             SystemConstantsService.PdfUserPassword = settings["pdfUserPassword"];
             SystemConstantsService.PdfOwnerPassword = settings["pdfOwnerPassword"];
-            c.RegisterInstance<ISystemConstantsService>(new SystemConstantsService { SupportPackagePassword = settings["supportPackagePassword"], GetAssaysForApprovalAndArchiveMaxQuerySize = int.Parse(settings["maxAssaysPerQuery"]) });
+            ObjectLockService.LockTimeout = TimeSpan.FromMinutes(int.Parse(settings["lockTimeoutMinutes"]));
+            c.RegisterInstance<ISystemConstantsService>(new SystemConstantsService
+            {
+                SupportPackagePassword = settings["supportPackagePassword"],
+                GetAssaysForApprovalAndArchiveMaxQuerySize = int.Parse(settings["maxAssaysPerQuery"]),
+                AssaysForApprovalAndArchiveWarningQuerySize = int.Parse(settings["warnAssaysPerQuery"]),
+                MaxCyclerSerialNumberLength = int.Parse(settings["maxCyclerSerialNumberLength"]),
+                MaxSampleIdLength = int.Parse(settings["maxSampleIdLength"]),
+                MaxNumberOfSamplesForFilter = int.Parse(settings["maxSamplesInFilter"]),
+                MaxExperimentNameLength = int.Parse(settings["maxExperimentNameLength"]),
+                MinFilterDate = DateTime.Parse(settings["minFilterDate"], CultureInfo.InvariantCulture),
+            });
             var store = new InMemoryStore
             {
                 LocalSettings = new LocalSettings { ApplicationId = Guid.Parse(settings["applicationId"]) },
@@ -164,6 +186,11 @@ namespace ResultExplorerHost
             c.RegisterType<IExperimentExportService, ExperimentExportService>();
             c.RegisterType<IExperimentImportService, ExperimentImportService>();
             c.RegisterType<ISettingsExportService, SettingsExportService>();
+            c.RegisterType<IApprovalEnvironmentViewModel, ApprovalEnvironmentViewModel>();
+            c.RegisterType<IArchiveEnvironmentViewModel, ArchiveEnvironmentViewModel>();
+            c.RegisterType<IFilterAndResultViewModel, FilterAndResultViewModel>();
+            c.RegisterType<IAssayFilterViewModel, AssayFilterViewModel>();
+            c.RegisterType<IAssayFilterResultViewModel, ResultListPlaceholder>();
 
             ServiceLocator.SetLocatorProvider(() => new UnityServiceLocator(c));
             return c;
@@ -180,10 +207,13 @@ namespace ResultExplorerHost
                     a.ToList().ForEach(Import);
                     break;
                 case "list":
-                    List(a[0] == "released", ParseDate(a[1]), ParseDate(a[2]), a.Skip(3));
+                    List(a[0] == "released", a[1], a[2], a.Skip(3));
                     break;
                 case "show":
                     Show(a[0], a[1]);
+                    break;
+                case "lock":
+                    Lock(a[0], a[1], a[2]);
                     break;
                 case "export":
                     Export((ExperimentExportType)Enum.Parse(typeof(ExperimentExportType), a[0]), Path.GetFullPath(a[1]), a.Skip(2));
@@ -224,67 +254,16 @@ namespace ResultExplorerHost
         /// </summary>
         private static DateTime? ParseDate(string text) => text == "-" ? (DateTime?)null : DateTime.Parse(text, CultureInfo.InvariantCulture);
 
-        private static void List(bool released, DateTime? from, DateTime? to, IEnumerable<string> options)
+        private static void List(bool released, string from, string to, IEnumerable<string> options)
         {
-            var filter = new AssayFilterTO
+            var refusals = new List<string>();
+            var result = ListThroughFilter(released, from, to, options, refusals);
+            if (result == null)
             {
-                ApplicationMode = container.Resolve<ISessionController>().CurrentSession.Mode,
-                DateFrom = from?.ToUniversalTime(),
-                DateTo = to?.AddDays(1).AddSeconds(-1).ToUniversalTime(),
-            };
-            foreach (var option in options.Select(o => o.Split(new[] { '=' }, 2)))
-            {
-                var values = option[1].Split(',');
-                filter.IsAdvancedFilterOptionsSelected = true;
-                switch (option[0])
-                {
-                    case "assays":
-                        filter.IsFilterAssaysSelected = true;
-                        filter.AssayInformation.AddRange(values.Select(v => new AssaySelectedInfo { AssayName = v, IsSelected = true }));
-                        break;
-                    case "status":
-                        filter.IsSuccessfulAssaysSelected = values.Contains("Successful");
-                        filter.IsFailedAssaysSelected = values.Contains("Failed");
-                        filter.IsPendingAssaysSelected = values.Contains("Pending");
-                        filter.IsImportedAssaysSelected = values.Contains("Imported");
-                        break;
-                    case "release":
-                        filter.ReleaseStatuses.AddRange(values.Select(v => (AssayReleaseStatus)Enum.Parse(typeof(AssayReleaseStatus), v)));
-                        break;
-                    case "experiment":
-                        filter.IsSpecificExperimentSelected = true;
-                        filter.ExperimentName = option[1];
-                        break;
-                    case "samples":
-                        filter.IsSpecificSampleIdsSelected = true;
-                        filter.SampleIds = string.Join("\n", values);
-                        break;
-                    case "operator":
-                        filter.IsSpecificOperatorSelected = true;
-                        filter.OperatorID = option[1];
-                        break;
-                    case "cycler":
-                        filter.IsSpecificCyclerSelected = true;
-                        filter.CyclerSerialNumber = option[1];
-                        break;
-                    default:
-                        throw new ArgumentException("unknown filter option " + option[0]);
-                }
+                Console.WriteLine("filter refused: " + string.Join(" | ", refusals));
+                return;
             }
 
-            var controller = container.Resolve<IAssayRetrievalController>();
-            controller.SetAssayFilterOptions(filter, released ? Environmental.Released : Environmental.Unreleased);
-            var result = RunAsync<AssayFilterResultEvent, AssayFilterResultEventArguments>(h =>
-            {
-                if (released)
-                {
-                    controller.RetrieveReleasedAssaysAsync(h, filter.ApplicationMode);
-                }
-                else
-                {
-                    controller.RetrieveUnreleasedAssaysAsync(h, filter.ApplicationMode);
-                }
-            });
             if (result.Error != null)
             {
                 Console.WriteLine("no assays: " + result.Error.Message);
@@ -296,14 +275,94 @@ namespace ResultExplorerHost
             foreach (var assay in listedAssays)
             {
                 Console.WriteLine("  " + assay.ExperimentName + " / " + assay.Name + " " + assay.Version + ": status " + assay.Status + ", release " + assay.ReleaseStatus + ", run " + assay.RunDateString
-                    + ", operator " + assay.OperatorName + " (" + assay.OperatorFullName + "), plug-in " + assay.PluginName + (assay.IsPluginOutdated ? " (outdated)" : string.Empty));
+                    + ", operator " + assay.OperatorName + " (" + assay.OperatorFullName + "), plug-in " + assay.PluginName + (assay.IsPluginOutdated ? " (outdated)" : string.Empty)
+                    + (assay.IsLocked ? ", locked by " + assay.LockOwnerUserName : string.Empty));
             }
         }
 
+        /// <summary>
+        /// Lists as a user does: shows the environment (approval, or archive for released) as the
+        /// host does, sets the dates (yyyy-MM-dd, "-" for none) and options on the filter screen
+        /// that it shows and applies the filter. Gives the result event that the result list
+        /// receives, or null, with the filter screen's messages, when the screen refuses the filter.
+        /// </summary>
+        public static AssayFilterResultEventArguments ListThroughFilter(bool released, string from, string to, IEnumerable<string> options, List<string> refusals)
+        {
+            using (var scope = container.CreateChildContainer())
+            {
+                // One filter screen in this scope, so that the host reaches the one the environment shows.
+                scope.RegisterType<IAssayFilterViewModel, AssayFilterViewModel>(new ContainerControlledLifetimeManager());
+                var environment = released ? (IViewModel)scope.Resolve<IArchiveEnvironmentViewModel>() : scope.Resolve<IApprovalEnvironmentViewModel>();
+                environment.Prepare(null, null, true);
+                environment.Activate();
+                var screen = (AssayFilterViewModel)scope.Resolve<IAssayFilterViewModel>();
+                var filter = screen.FilterTO;
+                filter.DateFrom = ParseDate(from)?.ToUniversalTime();
+                filter.DateTo = ParseDate(to)?.AddDays(1).AddSeconds(-1).ToUniversalTime();
+                foreach (var option in options.Select(o => o.Split(new[] { '=' }, 2)))
+                {
+                    var values = option[1].Split(',');
+                    filter.IsAdvancedFilterOptionsSelected = true;
+                    switch (option[0])
+                    {
+                        case "assays":
+                            filter.IsFilterAssaysSelected = true;
+                            filter.AssayInformation.ToList().ForEach(a => a.IsSelected = values.Contains(a.AssayName));
+                            break;
+                        case "status":
+                            filter.IsSuccessfulAssaysSelected = values.Contains("Successful");
+                            filter.IsFailedAssaysSelected = values.Contains("Failed");
+                            filter.IsPendingAssaysSelected = values.Contains("Pending");
+                            filter.IsImportedAssaysSelected = values.Contains("Imported");
+                            break;
+                        case "release":
+                            filter.ReleaseStatuses.Clear();
+                            filter.ReleaseStatuses.AddRange(values.Select(v => (AssayReleaseStatus)Enum.Parse(typeof(AssayReleaseStatus), v)));
+                            break;
+                        case "experiment":
+                            filter.IsSpecificExperimentSelected = true;
+                            filter.ExperimentName = option[1];
+                            break;
+                        case "samples":
+                            filter.IsSpecificSampleIdsSelected = true;
+                            filter.SampleIds = string.Join("\n", values);
+                            break;
+                        case "operator":
+                            filter.IsSpecificOperatorSelected = true;
+                            filter.OperatorID = option[1];
+                            break;
+                        case "cycler":
+                            filter.IsSpecificCyclerSelected = true;
+                            filter.CyclerSerialNumber = option[1];
+                            break;
+                        default:
+                            throw new ArgumentException("unknown filter option " + option[0]);
+                    }
+                }
+
+                AssayFilterResultEventArguments result = null;
+                if (screen.ApplyFilterCommand.CanExecute(null))
+                {
+                    var shown = released ? Environmental.Released : Environmental.Unreleased;
+                    result = RunAsync<AssayFilterResultEvent, AssayFilterResultEventArguments>(_ => screen.ApplyFilterCommand.Execute(null), args => args.Environment == shown);
+                }
+                else
+                {
+                    refusals.AddRange(screen.Messages.Select(m => m.Text));
+                }
+
+                environment.Deactivate();
+                environment.Release();
+                return result;
+            }
+        }
+
+        private static AssayTO Listed(string experimentName, string assayName) => listedAssays.FirstOrDefault(t => t.ExperimentName == experimentName && t.Name == assayName)
+            ?? throw new ArgumentException("the last list has no assay " + assayName + " of experiment " + experimentName);
+
         private static void Show(string experimentName, string assayName)
         {
-            var assayTO = listedAssays.FirstOrDefault(t => t.ExperimentName == experimentName && t.Name == assayName)
-                ?? throw new ArgumentException("the last list has no assay " + assayName + " of experiment " + experimentName);
+            var assayTO = Listed(experimentName, assayName);
             var approval = container.Resolve<IApprovalController>();
             var experiment = approval.GetExperimentOfAssayTO(assayTO);
             Console.WriteLine("experiment " + experiment.Name + ": operator " + experiment.OperatorName + ", cycler " + experiment.CyclerSerialNumber
@@ -314,10 +373,28 @@ namespace ResultExplorerHost
                     + ", samples " + string.Join(", ", assay.Samples.Select(s => s.SampleId + " (tube " + string.Join("/", s.TubePositions) + ")")));
             }
 
-            Console.WriteLine("profile matches experiment: " + approval.DoesAssayProfileMatchExperiment(assayTO, experiment));
+            if (!approval.DoesAssayProfileMatchExperiment(assayTO, experiment))
+            {
+                Console.WriteLine(Labels.Approval_MissingAssayProfile_lbl + ": " + new RalsatraMessage(ErrorMessages.MessageKeys.Approval_NoMatchingAssayProfileForExperiment_msg).ToStringUI());
+                return;
+            }
+
             var profile = approval.GetAssayProfileOfAssayTO(assayTO, experiment);
             Console.WriteLine("profile " + profile.AssayProfileKey + " (" + profile.ApplicationMode.Name + ", " + profile.ActivationState + "), plug-in " + profile.PluginKey.Name + " "
                 + profile.PluginKey.Version + ", run profile: " + string.Join("; ", profile.RunProfile.Steps));
+        }
+
+        /// <summary>
+        /// The host's part: another user's session, as another instance of the application, takes
+        /// the lock on an assay of the last list, as the assay view does when it opens it.
+        /// </summary>
+        private static void Lock(string experimentName, string assayName, string userName)
+        {
+            var assayTO = Listed(experimentName, assayName);
+            var locks = new ObjectLockService(container.Resolve<InMemoryStore>(), new SessionController(userName, container.Resolve<ISessionController>().CurrentSession.Mode, new string[0]));
+            locks.Initialize("AssaySelectorViewModel");
+            var result = locks.TryToAcquireLockForObject(assayTO.Id);
+            Console.WriteLine(result.Successful ? "locked " + experimentName + " / " + assayName + " for " + userName : "not locked: held by " + result.LockOwnerUserName);
         }
 
         private static void Export(ExperimentExportType type, string target, IEnumerable<string> experimentNames)
@@ -377,9 +454,10 @@ namespace ResultExplorerHost
         }
 
         /// <summary>
-        /// Starts an asynchronous job and waits for its completed event (subscribed before the start).
+        /// Starts an asynchronous job and waits for its completed event (subscribed before the start):
+        /// the one with the job's handle, or the first that passes isMine.
         /// </summary>
-        private static TArgs RunAsync<TEvent, TArgs>(Action<ServiceHandle> start)
+        private static TArgs RunAsync<TEvent, TArgs>(Action<ServiceHandle> start, Predicate<TArgs> isMine = null)
             where TEvent : AsyncServiceCompletedEvent<TArgs>, new()
             where TArgs : AsyncServiceCompletedArgs
         {
@@ -393,11 +471,27 @@ namespace ResultExplorerHost
                     done.Set();
                 };
                 var completed = container.Resolve<IEventAggregator>().GetEvent<TEvent>();
-                completed.Subscribe(onCompleted, ThreadOption.PublisherThread, true, args => args.Handle == handle);
+                completed.Subscribe(onCompleted, ThreadOption.PublisherThread, true, isMine ?? (args => args.Handle == handle));
                 start(handle);
                 var finished = done.WaitOne(Timeout);
                 completed.Unsubscribe(onCompleted);
                 return finished ? result : throw new TimeoutException(typeof(TEvent).Name + " did not come within " + Timeout);
+            }
+        }
+
+        /// <summary>
+        /// Takes the place of AssayFilterResultViewModel, which Mono cannot load (its fields and
+        /// signatures use WPF types); the list job prints the result event that it would receive.
+        /// </summary>
+        private class ResultListPlaceholder : ViewModelBase, IAssayFilterResultViewModel
+        {
+            public ResultListPlaceholder(IUnityContainer container)
+                : base(container)
+            {
+            }
+
+            public void Initialize(Environmental environment, AssayFilterTO filter)
+            {
             }
         }
 

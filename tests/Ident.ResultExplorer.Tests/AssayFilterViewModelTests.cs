@@ -11,7 +11,6 @@ namespace Ident.ResultExplorer.Tests
     using Ident.Infrastructure.Services;
     using Ident.Infrastructure.TransferObjects;
     using Ident.ObjectModel.DataTypes;
-    using Ident.ObjectModel.Profiles.Assay;
     using Ident.PersistenceAccess.Repositories;
     using Ident.ResultExplorer.Dialogs.Common.FilterView;
     using Ident.ResultExplorer.Events;
@@ -21,65 +20,113 @@ namespace Ident.ResultExplorer.Tests
     using Microsoft.Practices.Composite.Events;
     using Microsoft.Practices.Composite.Regions;
     using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
-    using Ralsatra.GalteLin.Model;
-    using Ralsatra.GalteLin.Services;
-    using Unity;
+    using ResultExplorerHost;
     using Xunit;
 
     /// <summary>
-    /// The filter panel of the approval and archive lists, resolved as the module registers it and
-    /// prepared as the filter-and-result view does, over the framework's event aggregator.
+    /// The filter screen of the approval and archive lists, with the host's limits: listing as a
+    /// user does, through the environment that shows it (the example's list job), and the screen's
+    /// own rules, prepared as the filter-and-result view does.
     /// </summary>
-    public class AssayFilterViewModelTests
+    public class AssayFilterViewModelTests : HostTestBase
     {
-        private static readonly SystemConstantsService Limits = new SystemConstantsService { MaxExperimentNameLength = 10, MaxSampleIdLength = 5, MaxNumberOfSamplesForFilter = 2, MaxCyclerSerialNumberLength = 4, MinFilterDate = new DateTime(2000, 1, 1) };
-
-        private readonly IUnityContainer container = new UnityContainer();
-
-        private readonly IEventAggregator events = new EventAggregator();
+        private const string RunP = "Run_P";
 
         public AssayFilterViewModelTests()
         {
-            var store = new InMemoryStore();
-            new AssayProfileRepository(store).SaveOrUpdate(new AssayProfile { Name = "RespiPanel", Version = new RalsatraVersion(), ApplicationMode = ApplicationModes.Closed });
-            this.container.RegisterInstance(store);
-            this.container.RegisterInstance(this.events);
-            this.container.RegisterInstance<IUserManagementService>(new UserDirectory(new[] { new UserInfo { UserName = "jdoe", FirstName = "Jane", LastName = "Doe" } }));
-            this.container.RegisterInstance<ISystemConstantsService>(Limits);
-            this.container.RegisterType<IAssayProfileRepository, AssayProfileRepository>();
-            this.container.RegisterType<IActivationStatusService, ActivationStatusService>();
-            this.container.RegisterType<IAssayFilterViewModel, AssayFilterViewModel>();
+            this.Import(this.Sample(RunA + ".experiment.xml"));
+            this.Import(this.Sample(RunB + ".experiment.xml"));
+            this.Import(this.Variant(RunA, RunP, e => e.Assays[0].ReleaseStatus = AssayReleaseStatus.PartiallyReleased));
         }
 
         public static IEnumerable<object[]> InvalidChoices => new List<object[]>
         {
-            Case(f => f.DateFrom = null, "DateFrom", ErrorMessages.AssayFilterValidation_StartDateEmpty),
-            Case(f => f.DateTo = null, "DateTo", ErrorMessages.AssayFilterValidation_EndDateEmpty),
-            Case(f => f.DateFrom = f.DateTo.Value.AddDays(1), "DateFrom", ErrorMessages.AssayFilterValidation_StartDateLaterThanEndDate),
-            Case(f => f.DateFrom = new DateTime(1999, 12, 31), "DateFrom", ErrorMessages.AssayFilterValidation_StartDateTooEarly, Limits.MinFilterDate.ToShortDateString()),
-            Case(f => { f.IsSpecificExperimentSelected = true; f.ExperimentName = " "; }, "ExperimentName", ErrorMessages.AssayFilterValidation_ExperimentNameEmpty),
-            Case(f => { f.IsSpecificExperimentSelected = true; f.ExperimentName = "Run_2024-05-14_A"; }, "ExperimentName", ErrorMessages.AssayFilterValidation_ExperimentNameTooLong, 10),
-            Case(f => { f.IsSpecificSampleIdsSelected = true; f.SampleIds = string.Empty; }, "SampleIds", ErrorMessages.AssayFilterValidation_SampleIDEmpty),
-            Case(f => { f.IsSpecificSampleIdsSelected = true; f.SampleIds = "S-123456"; }, "SampleIds", ErrorMessages.AssayFilterValidation_SampleIdTooLong, 5),
-            Case(f => { f.IsSpecificSampleIdsSelected = true; f.SampleIds = string.Join(Environment.NewLine, "S1", "S2", "S3"); }, "SampleIds", ErrorMessages.AssayFilterValidation_TooManySampleIds, 2),
-            Case(f => f.IsSpecificOperatorSelected = true, "OperatorId", ErrorMessages.AssayFilterValidation_OperatorEmpty),
-            Case(f => f.IsSpecificCyclerSelected = true, "CyclerSerialNumber", ErrorMessages.AssayFilterValidation_CyclerSerialNumberEmpty),
-            Case(f => { f.IsSpecificCyclerSelected = true; f.CyclerSerialNumber = "12345"; }, "CyclerSerialNumber", ErrorMessages.AssayFilterValidation_CyclerSerialNumberTooLong, 4),
-            Case(f => f.IsFilterAssaysSelected = true, "FilterAssays", ErrorMessages.AssayFilterValidation_AssaySelectionEmpty),
-            Case(f => { f.IsSuccessfulAssaysSelected = false; f.IsFailedAssaysSelected = false; f.IsImportedAssaysSelected = false; }, "SelectedAssayStatuses", ErrorMessages.AssayFilterValidation_AssayStatusSelection),
+            Case((f, l) => f.DateFrom = null, "DateFrom", ErrorMessages.AssayFilterValidation_StartDateEmpty),
+            Case((f, l) => f.DateTo = null, "DateTo", ErrorMessages.AssayFilterValidation_EndDateEmpty),
+            Case((f, l) => f.DateFrom = f.DateTo.Value.AddDays(1), "DateFrom", ErrorMessages.AssayFilterValidation_StartDateLaterThanEndDate),
+            Case((f, l) => f.DateFrom = l.MinFilterDate.AddDays(-1), "DateFrom", ErrorMessages.AssayFilterValidation_StartDateTooEarly, l => l.MinFilterDate.ToShortDateString()),
+            Case((f, l) => { f.IsSpecificExperimentSelected = true; f.ExperimentName = " "; }, "ExperimentName", ErrorMessages.AssayFilterValidation_ExperimentNameEmpty),
+            Case((f, l) => { f.IsSpecificExperimentSelected = true; f.ExperimentName = new string('x', l.MaxExperimentNameLength + 1); }, "ExperimentName", ErrorMessages.AssayFilterValidation_ExperimentNameTooLong, l => l.MaxExperimentNameLength),
+            Case((f, l) => { f.IsSpecificSampleIdsSelected = true; f.SampleIds = string.Empty; }, "SampleIds", ErrorMessages.AssayFilterValidation_SampleIDEmpty),
+            Case((f, l) => { f.IsSpecificSampleIdsSelected = true; f.SampleIds = new string('x', l.MaxSampleIdLength + 1); }, "SampleIds", ErrorMessages.AssayFilterValidation_SampleIdTooLong, l => l.MaxSampleIdLength),
+            Case((f, l) => { f.IsSpecificSampleIdsSelected = true; f.SampleIds = string.Join(Environment.NewLine, Enumerable.Range(0, l.MaxNumberOfSamplesForFilter + 1)); }, "SampleIds", ErrorMessages.AssayFilterValidation_TooManySampleIds, l => l.MaxNumberOfSamplesForFilter),
+            Case((f, l) => f.IsSpecificOperatorSelected = true, "OperatorId", ErrorMessages.AssayFilterValidation_OperatorEmpty),
+            Case((f, l) => f.IsSpecificCyclerSelected = true, "CyclerSerialNumber", ErrorMessages.AssayFilterValidation_CyclerSerialNumberEmpty),
+            Case((f, l) => { f.IsSpecificCyclerSelected = true; f.CyclerSerialNumber = new string('x', l.MaxCyclerSerialNumberLength + 1); }, "CyclerSerialNumber", ErrorMessages.AssayFilterValidation_CyclerSerialNumberTooLong, l => l.MaxCyclerSerialNumberLength),
+            Case((f, l) => f.IsFilterAssaysSelected = true, "FilterAssays", ErrorMessages.AssayFilterValidation_AssaySelectionEmpty),
+            Case((f, l) => { f.IsSuccessfulAssaysSelected = false; f.IsFailedAssaysSelected = false; f.IsImportedAssaysSelected = false; }, "SelectedAssayStatuses", ErrorMessages.AssayFilterValidation_AssayStatusSelection),
         };
 
         [Theory]
-        [InlineData(Environmental.Archive, new[] { AssayReleaseStatus.Released, AssayReleaseStatus.VerifiedBetaOnly }, new[] { AssayReleaseStatus.Released, AssayReleaseStatus.PartiallyReleased }, new string[0])]
-        [InlineData(Environmental.Approval, new[] { AssayReleaseStatus.FullyApproved, AssayReleaseStatus.Ready, AssayReleaseStatus.Rejected }, new[] { AssayReleaseStatus.Unreleased, AssayReleaseStatus.UnreleasedWithPartiallyReleased, AssayReleaseStatus.PartiallyReleased }, new[] { "RespiPanel" })]
-        public void ApplyPublishesTheChosenFilterForItsEnvironmentAndWaitsForTheResult(Environmental environment, AssayReleaseStatus[] defaults, AssayReleaseStatus[] chosen, string[] offeredAssays)
+        [InlineData(false)]
+        [InlineData(true)]
+        public void EachEnvironmentStartsWithItsCombinedReleaseOption(bool released)
         {
-            var viewModel = this.Prepared(environment, defaults);
             var published = new List<AssayFilterUpdatedEventArguments>();
-            this.events.GetEvent<AssayFilterUpdatedEvent>().Subscribe(published.Add);
-            // Each environment reads only its own combined option (archive: released, approval: unreleased).
-            viewModel.IsReleasedAndPartiallyReleasedSelected = true;
-            viewModel.IsUnreleasedAndPartiallyReleasedSelected = true;
+            this.Resolve<IEventAggregator>().GetEvent<AssayFilterUpdatedEvent>().Subscribe(published.Add);
+
+            var runs = this.List(released, "status=Successful,Failed,Pending,Imported");
+
+            var combined = new List<AssayReleaseStatus> { released ? AssayReleaseStatus.Released : AssayReleaseStatus.Unreleased, AssayReleaseStatus.PartiallyReleased };
+            Assert.Equal(combined, Assert.Single(published).FilterTO.ReleaseStatuses.Distinct().ToList());
+            Assert.Equal(new[] { released ? RunA : RunB, RunP }, runs);
+        }
+
+        [Theory]
+        [InlineData(false, "Unreleased", RunB)]
+        [InlineData(false, "PartiallyReleased", RunP)]
+        [InlineData(true, "Released", RunA)]
+        [InlineData(true, "PartiallyReleased", RunP)]
+        public void EachReleaseOptionListsExactlyItsRuns(bool released, string option, string run)
+        {
+            Assert.Equal(new[] { run }, this.List(released, "release=" + option));
+        }
+
+        [Fact]
+        public void ExperimentSampleAndCyclerCriteriaWithinTheHostsLimitsNarrowTheList()
+        {
+            Assert.Equal(new[] { RunA }, this.List(true, "experiment=" + RunA, "samples=S-001,S-009", "cycler=CY-1001"));
+        }
+
+        [Fact]
+        public void TheListShowsTheLocksOfOtherUsersThatHaveNotTimedOut()
+        {
+            var ids = this.Resolve<IExperimentRepository>();
+            var store = this.Resolve<InMemoryStore>();
+            this.LockAs("msmith", ids.GetByName(RunA).Assays[0].Id);
+            this.LockAs("jdoe", ids.GetByName(RunB).Assays[0].Id);
+            this.LockAs("msmith", ids.GetByName(RunP).Assays[0].Id);
+            store.ObjectLocks[ids.GetByName(RunP).Assays[0].Id].RenewedUtc = DateTime.UtcNow - ObjectLockService.LockTimeout.Value - TimeSpan.FromMinutes(1);
+
+            var assays = Program.ListThroughFilter(true, "2024-05-01", "2024-05-31", new string[0], new List<string>()).AssayList
+                .Concat(Program.ListThroughFilter(false, "2024-05-01", "2024-05-31", new string[0], new List<string>()).AssayList)
+                .ToLookup(a => a.ExperimentName);
+
+            Assert.Equal(new[] { Tuple.Create(RunA, true, "msmith") }, assays[RunA].Select(a => Tuple.Create(a.ExperimentName, a.IsLocked, a.LockOwnerUserName)));
+            Assert.All(assays[RunB].Concat(assays[RunP]), a => Assert.False(a.IsLocked));
+        }
+
+        [Fact]
+        public void AFilterTheScreenRefusesGivesItsMessagesAndListsNothing()
+        {
+            var refusals = new List<string>();
+            var published = new List<AssayFilterResultEventArguments>();
+            this.Resolve<IEventAggregator>().GetEvent<AssayFilterResultEvent>().Subscribe(published.Add);
+
+            Assert.Null(Program.ListThroughFilter(false, "-", "2024-05-31", new string[0], refusals));
+
+            Assert.Equal(new[] { ErrorMessages.AssayFilterValidation_StartDateEmpty }, refusals);
+            Assert.Empty(published);
+        }
+
+        [Theory]
+        [InlineData(Environmental.Archive, new string[0])]
+        [InlineData(Environmental.Approval, new[] { "RespiPanel" })]
+        public void ApplyPublishesTheFilterForItsEnvironmentAndWaitsForTheResult(Environmental environment, string[] offeredAssays)
+        {
+            var viewModel = this.Prepared(environment);
+            var published = new List<AssayFilterUpdatedEventArguments>();
+            this.Resolve<IEventAggregator>().GetEvent<AssayFilterUpdatedEvent>().Subscribe(published.Add);
 
             viewModel.ApplyFilterCommand.Execute(null);
             viewModel.ApplyFilterCommand.Execute(null);
@@ -87,12 +134,10 @@ namespace Ident.ResultExplorer.Tests
             var update = Assert.Single(published);
             Assert.Equal(environment, update.Environment);
             Assert.Same(viewModel.FilterTO, update.FilterTO);
-            // Lists, not arrays: under Mono xunit reads enum arrays' items as Int32.
-            Assert.Equal(chosen.ToList(), update.FilterTO.ReleaseStatuses.ToList());
             Assert.Equal(environment == Environmental.Approval, update.FilterTO.IsPendingAssaysSelected);
             Assert.Equal(new DateTime(2024, 5, 1), update.FilterTO.DateFrom);
             Assert.Equal(offeredAssays, update.FilterTO.AssayInformation.Select(a => a.AssayName));
-            Assert.Equal(new[] { Tuple.Create("jdoe", "Jane Doe") }, viewModel.OperatorList);
+            Assert.Equal(new[] { Tuple.Create("jdoe", "Jane Doe"), Tuple.Create("msmith", "Max Smith") }, viewModel.OperatorList);
 
             this.PublishResult(environment == Environmental.Archive ? Environmental.Approval : Environmental.Archive);
             Assert.False(viewModel.ApplyFilterCommand.CanExecute(null));
@@ -103,9 +148,9 @@ namespace Ident.ResultExplorer.Tests
         [Fact]
         public void ResetAsksItsEnvironmentToResetTheFilterAndClearsTheMessages()
         {
-            var viewModel = this.Prepared(Environmental.Archive, AssayReleaseStatus.Released);
+            var viewModel = this.Prepared(Environmental.Archive);
             var requests = new List<RequestResetAssayFilterEventArguments>();
-            this.events.GetEvent<RequestResetAssayFilterEvent>().Subscribe(requests.Add);
+            this.Resolve<IEventAggregator>().GetEvent<RequestResetAssayFilterEvent>().Subscribe(requests.Add);
             viewModel.FilterTO.DateTo = null;
             Assert.NotEmpty(viewModel.Messages);
 
@@ -118,33 +163,51 @@ namespace Ident.ResultExplorer.Tests
 
         [Theory]
         [MemberData(nameof(InvalidChoices))]
-        public void InvalidChoicesGiveTheirMessageAndBlockApply(Action<AssayFilterTO> choose, string key, string text)
+        public void InvalidChoicesGiveTheirMessageAndBlockApply(Action<AssayFilterTO, ISystemConstantsService> choose, string key, string text, Func<ISystemConstantsService, object> argument)
         {
-            var viewModel = this.Prepared(Environmental.Archive, AssayReleaseStatus.Released);
+            var limits = this.Resolve<ISystemConstantsService>();
+            var viewModel = this.Prepared(Environmental.Archive);
             var published = new List<AssayFilterUpdatedEventArguments>();
-            this.events.GetEvent<AssayFilterUpdatedEvent>().Subscribe(published.Add);
+            this.Resolve<IEventAggregator>().GetEvent<AssayFilterUpdatedEvent>().Subscribe(published.Add);
             viewModel.FilterTO.IsAdvancedFilterOptionsSelected = true;
 
-            choose(viewModel.FilterTO);
+            choose(viewModel.FilterTO, limits);
             viewModel.ApplyFilterCommand.Execute(null);
 
             var message = Assert.Single(viewModel.Messages);
             Assert.Equal(key, message.Key);
-            Assert.Equal(text, message.Text);
+            Assert.Equal(string.Format(CultureInfo.CurrentCulture, text, argument(limits)), message.Text);
             Assert.False(viewModel.FilterTO.IsValid());
             Assert.Empty(published);
         }
 
-        private static object[] Case(Action<AssayFilterTO> choose, string key, string text, params object[] arguments)
+        private static object[] Case(Action<AssayFilterTO, ISystemConstantsService> choose, string key, string text, Func<ISystemConstantsService, object> argument = null)
         {
-            return new object[] { choose, key, string.Format(CultureInfo.CurrentCulture, text, arguments) };
+            return new object[] { choose, key, text, argument ?? (l => null) };
         }
 
-        private AssayFilterViewModel Prepared(Environmental environment, params AssayReleaseStatus[] releaseStatuses)
+        /// <summary>
+        /// The runs that the example's list job lists in May 2024 with the options.
+        /// </summary>
+        private IEnumerable<string> List(bool released, params string[] options)
+        {
+            var refusals = new List<string>();
+            var result = Program.ListThroughFilter(released, "2024-05-01", "2024-05-31", options, refusals);
+            Assert.Empty(refusals);
+            return result.AssayList.Select(a => a.ExperimentName).OrderBy(n => n).ToList();
+        }
+
+        private void LockAs(string userName, int assayId)
+        {
+            var locks = new ObjectLockService(this.Resolve<InMemoryStore>(), new SessionController(userName, ApplicationModes.Closed, new string[0]));
+            locks.Initialize("AssaySelectorViewModel");
+            Assert.True(locks.TryToAcquireLockForObject(assayId).Successful);
+        }
+
+        private AssayFilterViewModel Prepared(Environmental environment)
         {
             var filter = new AssayFilterTO { ApplicationMode = ApplicationModes.Closed, DateFrom = new DateTime(2024, 5, 1), DateTo = new DateTime(2024, 5, 31), IsSuccessfulAssaysSelected = true, IsFailedAssaysSelected = true, IsPendingAssaysSelected = true, IsImportedAssaysSelected = true };
-            filter.ReleaseStatuses.AddRange(releaseStatuses);
-            var viewModel = (AssayFilterViewModel)this.container.Resolve<IAssayFilterViewModel>();
+            var viewModel = (AssayFilterViewModel)this.Resolve<IAssayFilterViewModel>();
             viewModel.Initialize(environment, filter);
             viewModel.Prepare(new RegionManager(), RegionNames.AssayFilter_MainRegion);
             viewModel.Activate();
@@ -153,7 +216,7 @@ namespace Ident.ResultExplorer.Tests
 
         private void PublishResult(Environmental environment)
         {
-            this.events.GetEvent<AssayFilterResultEvent>().Publish(new AssayFilterResultEventArguments(null, false, new ServiceHandle(), true, false, new List<AssayTO>(), environment));
+            this.Resolve<IEventAggregator>().GetEvent<AssayFilterResultEvent>().Publish(new AssayFilterResultEventArguments(null, false, new ServiceHandle(), true, false, new List<AssayTO>(), environment));
         }
     }
 }

@@ -76,7 +76,10 @@ namespace Ident.ResultExplorer.Tests
             Assert.Equal(new[] { RunA, RunB }, this.List(f => f.ExperimentName = RunB));
             Assert.Equal(new[] { RunB }, this.List(f => { f.IsSpecificOperatorSelected = true; f.OperatorID = "msmith@"; }));
             Assert.Equal(new[] { RunA }, this.List(f => { f.IsSpecificCyclerSelected = true; f.CyclerSerialNumber = "CY-1001"; }));
-            Assert.Equal(new[] { RunA }, this.List(f => f.ReleaseStatuses.Add(AssayReleaseStatus.Released)));
+            Assert.Equal(new[] { RunA }, this.List(f => f.ReleaseStatuses.Remove(AssayReleaseStatus.NotReleased)));
+            // Without release statuses, each list keeps to its own.
+            Assert.Equal(new[] { RunA }, this.List(f => f.ReleaseStatuses.Clear()));
+            Assert.Equal(new[] { RunB }, this.List(f => f.ReleaseStatuses.Clear(), released: false));
             Assert.Empty(this.List(f => { f.IsFilterAssaysSelected = true; f.AssayInformation.Add(new AssaySelectedInfo { AssayName = "RespiPanel", IsSelected = false }); }));
             Assert.Equal(new[] { RunA, RunB }, this.List(f => { f.IsFilterAssaysSelected = true; f.AssayInformation.Add(new AssaySelectedInfo { AssayName = "RespiPanel", IsSelected = true }); }));
         }
@@ -137,12 +140,14 @@ namespace Ident.ResultExplorer.Tests
         }
 
         /// <summary>
-        /// The experiment names of the assays that the advanced filter, as chosen, lists.
+        /// The experiment names of the assays that the advanced filter, as chosen, lists (of both
+        /// release statuses of the runs unless chosen otherwise).
         /// </summary>
         private IEnumerable<string> List(Action<AssayFilterTO> choose, bool released = true)
         {
             var filter = MayFilter();
             filter.IsAdvancedFilterOptionsSelected = true;
+            filter.ReleaseStatuses.AddRange(new[] { AssayReleaseStatus.NotReleased, AssayReleaseStatus.Released });
             choose(filter);
             var controller = this.Resolve<IAssayRetrievalController>();
             controller.SetAssayFilterOptions(filter, released ? Environmental.Released : Environmental.Unreleased);

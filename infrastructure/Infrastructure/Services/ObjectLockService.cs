@@ -51,7 +51,7 @@ namespace Ident.Infrastructure.Services
             {
                 this.store.ObjectLocks.TryGetValue(objectId, out previous);
                 if (previous != null && previous.Holder != this && !(previous.UserName == this.userName && previous.ServiceIdentifier == this.serviceIdentifier)
-                    && !(DateTime.UtcNow - previous.RenewedUtc > LockTimeout))
+                    && !previous.IsTimedOut)
                 {
                     return new ObjectLockResult(false, previous.UserName);
                 }
@@ -129,5 +129,10 @@ namespace Ident.Infrastructure.Services
         public string UserName { get; }
 
         public DateTime RenewedUtc { get; set; }
+
+        /// <summary>
+        /// Gets whether the lock was not renewed within <see cref="ObjectLockService.LockTimeout"/>.
+        /// </summary>
+        public bool IsTimedOut => DateTime.UtcNow - this.RenewedUtc > ObjectLockService.LockTimeout;
     }
 }

@@ -12,25 +12,29 @@ namespace Ident.PersistenceAccess.Repositories
 
     /// <summary>
     /// The experiments of the store and the assay lists built from them. The experiments returned
-    /// are the stored ones. An assay counts as fully released when its release status is Released or
-    /// Completed, as released when it is PartiallyReleased, UnreleasedWithPartiallyReleased or
-    /// VerifiedBetaOnly (or fully released), and as imported (list status Imported) when its
-    /// experiment carries no application id, which the import clears. The lists are ordered by run
-    /// start, newest first, and cut at the maximum query size of the system constants.
+    /// are the stored ones. An assay counts as fully released when its release status is Released,
+    /// as released when it is VerifiedBetaOnly (partially released) or fully released, and as
+    /// imported (list status Imported) when its experiment carries no application id, which the
+    /// import clears. An assay shows as locked while another user than the signed-in one holds a
+    /// lock on it that has not timed out. An advanced filter without release statuses takes those of its list: the
+    /// released ones, or those not fully released. The lists are ordered by run start, newest
+    /// first, and cut at the maximum query size of the system constants.
     /// </summary>
     public class ExperimentRepository : IExperimentRepositoryProxy
     {
-        private static readonly AssayReleaseStatus[] FullyReleased = { AssayReleaseStatus.Released, AssayReleaseStatus.Completed };
+        private static readonly AssayReleaseStatus[] FullyReleased = { AssayReleaseStatus.Released };
 
-        private static readonly AssayReleaseStatus[] PartlyReleased = { AssayReleaseStatus.PartiallyReleased, AssayReleaseStatus.UnreleasedWithPartiallyReleased, AssayReleaseStatus.VerifiedBetaOnly };
+        private static readonly AssayReleaseStatus[] PartlyReleased = { AssayReleaseStatus.VerifiedBetaOnly };
 
         private readonly InMemoryStore store;
         private readonly ISystemConstantsService systemConstants;
+        private readonly ISessionController sessionController;
 
-        public ExperimentRepository(InMemoryStore store, ISystemConstantsService systemConstants)
+        public ExperimentRepository(InMemoryStore store, ISystemConstantsService systemConstants, ISessionController sessionController)
         {
             this.store = store;
             this.systemConstants = systemConstants;
+            this.sessionController = sessionController;
         }
 
         public Experiment GetByName(string name) => this.Find(e => e.Name == name);
@@ -61,7 +65,7 @@ namespace Ident.PersistenceAccess.Repositories
                 filter.EndDate,
                 applicationMode,
                 (e, a, to) => (includeFullyReleased || !FullyReleased.Contains(a.ReleaseStatus))
-                    && (filter.ReleaseStatuses.Count == 0 || filter.ReleaseStatuses.Contains(a.ReleaseStatus))
+                    && (filter.ReleaseStatuses.Count == 0 ? !includeFullyReleased || PartlyReleased.Concat(FullyReleased).Contains(a.ReleaseStatus) : filter.ReleaseStatuses.Contains(a.ReleaseStatus))
                     && (!filter.FilterAssays || filter.AssayNames.Contains(a.AssayProfileName))
                     && (!filter.FilterExperimentStatus || filter.AssayStatuses.Contains(to.Status))
                     && (!filter.FilterExperiment || Same(e.Name, filter.ExperimentName))
@@ -114,8 +118,10 @@ namespace Ident.PersistenceAccess.Repositories
 
         private static bool Same(string stored, string wanted) => string.Equals(stored?.Trim(), wanted?.Trim(), StringComparison.OrdinalIgnoreCase);
 
-        private static AssayTO ToAssayTO(Experiment experiment, Assay assay)
+        private AssayTO ToAssayTO(Experiment experiment, Assay assay)
         {
+            this.store.ObjectLocks.TryGetValue(assay.Id, out var objectLock);
+            var lockOwner = objectLock != null && !objectLock.IsTimedOut && objectLock.UserName != this.sessionController.CurrentSession.CurrentUser.UserName ? objectLock.UserName : null;
             return new AssayTO
             {
                 Id = assay.Id,
@@ -127,6 +133,8 @@ namespace Ident.PersistenceAccess.Repositories
                 ReleaseStatus = assay.ReleaseStatus,
                 FailedFlag = assay.AnalysisResult.AssayStatus == AssayStatus.Failed ? AssayFailedFlag.AssayRunFailed : AssayFailedFlag.None,
                 OperatorName = experiment.OperatorName ?? string.Empty,
+                IsLocked = lockOwner != null,
+                LockOwnerUserName = lockOwner,
             };
         }
 
