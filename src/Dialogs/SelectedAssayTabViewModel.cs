@@ -111,7 +111,7 @@ namespace Ident.ResultExplorer.Dialogs
 
             this.ReevaluateCommandsCanExecute();
 
-            if (this.pluginPlotsAndResultsViewModel.CanActivate)
+            if (this.pluginPlotsAndResultsViewModel != null && this.pluginPlotsAndResultsViewModel.CanActivate)
             {
                 this.pluginPlotsAndResultsViewModel.Activate();
             }
@@ -173,7 +173,7 @@ namespace Ident.ResultExplorer.Dialogs
         /// </summary>
         protected override void OnDeactivate()
         {
-            if (this.pluginPlotsAndResultsViewModel.CanDeactivate)
+            if (this.pluginPlotsAndResultsViewModel != null && this.pluginPlotsAndResultsViewModel.CanDeactivate)
             {
                 this.pluginPlotsAndResultsViewModel.Deactivate();
             }
@@ -186,7 +186,7 @@ namespace Ident.ResultExplorer.Dialogs
         /// </summary>
         protected override void OnRelease()
         {
-            if (this.pluginPlotsAndResultsViewModel.CanRelease)
+            if (this.pluginPlotsAndResultsViewModel != null && this.pluginPlotsAndResultsViewModel.CanRelease)
             {
                 this.pluginPlotsAndResultsViewModel.DisposeChildViews();
                 ((IDisposable)this.pluginPlotsAndResultsViewModel).Dispose();

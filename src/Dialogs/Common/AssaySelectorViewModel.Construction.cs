@@ -48,6 +48,9 @@ namespace Ident.ResultExplorer.Dialogs.Common
             _exportTypesList = new RalsatraObservableList<ValueTranslation<ExperimentExportType>>();
             _exportTypesList.AddRange(new EnumTranslator<ExperimentExportType>().TranslationList.Where(t => t.Value != ExperimentExportType.Undefined));
             _isInteractiveAreaEnabled = true;
+            // Nothing pending: TryToAcquireLocksAndFillTheTabs and OnLockLost clear these when there is a notice to show.
+            _notAcquiredLocksNotified = true;
+            _lostLocksNotified = true;
         }
     }
 }

@@ -115,7 +115,6 @@ namespace Ralsatra.ApplicationFramework.Presentation.MVVM
             if (this.Container.IsRegistered(typeof(IView), viewName))
             {
                 this.View = this.Container.Resolve<IView>(viewName);
-                this.View.ViewModel = this;
             }
 
             this.region = regionManager == null || regionName == null ? null : regionManager.Regions[regionName];
@@ -130,6 +129,12 @@ namespace Ralsatra.ApplicationFramework.Presentation.MVVM
 
             this.isPrepared = true;
             this.OnPrepare();
+
+            // Connected only now, so that the view's bindings find what OnPrepare creates (the assay selector's commands).
+            if (this.View != null)
+            {
+                this.View.ViewModel = this;
+            }
         }
 
         /// <summary>

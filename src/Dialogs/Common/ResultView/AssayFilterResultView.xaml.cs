@@ -1,5 +1,8 @@
 namespace Ident.ResultExplorer.Dialogs.Common.ResultView
 {
+    using System.Linq;
+    using System.Windows.Controls;
+    using Ident.Infrastructure.TransferObjects;
     using Ralsatra.ApplicationFramework.Presentation.MVVM;
 
     /// <summary>
@@ -13,6 +16,16 @@ namespace Ident.ResultExplorer.Dialogs.Common.ResultView
         public AssayFilterResultView()
         {
             this.InitializeComponent();
+        }
+
+        /// <summary>
+        /// Hands the rows selected in the grid to the view model, whose select, deselect and invert commands act on them.
+        /// </summary>
+        private void OnResultsSelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            var selectedCells = ((AssayFilterResultViewModel)this.ViewModel).SelectedCells;
+            selectedCells.Clear();
+            selectedCells.AddRange(this.grdResults.SelectedItems.Cast<AssayTO>());
         }
     }
 }

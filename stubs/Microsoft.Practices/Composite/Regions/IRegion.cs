@@ -1,6 +1,7 @@
 // Stand-in for the composite application library's region contract (outside code that cannot be had).
 namespace Microsoft.Practices.Composite.Regions
 {
+    using System;
     using System.Collections.Generic;
 
     /// <summary>
@@ -13,6 +14,11 @@ namespace Microsoft.Practices.Composite.Regions
         IEnumerable<object> Views { get; }
 
         IEnumerable<object> ActiveViews { get; }
+
+        /// <summary>
+        /// Raised when a view is activated, deactivated or removed.
+        /// </summary>
+        event EventHandler ActiveViewsChanged;
 
         /// <summary>
         /// Adds a view and returns the region manager that holds this region.
