@@ -55,9 +55,9 @@ namespace Ident.ResultExplorer.Tests
         public void TheLogFilesKeepTheLinesInsideTheRunsAuditTrailWindowWithTheirContinuationLines()
         {
             this.Import(this.Sample(RunA + ".experiment.xml"));
-            // The window of the main log: from the first to one second after the last audit trail entry of the run.
+            // The window of the main and error logs: from the first to one second after the last audit trail entry of the run.
             var imported = this.Resolve<IAuditTrailRepository>().GetAllAuditTrailMessageByExperimentId(this.Stored(RunA).Id).Single().LogTime.ToLocalTime();
-            Func<double, string, string> line = (seconds, text) => imported.AddSeconds(seconds).ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture) + " INFO General " + text;
+            Func<double, string, string> line = (seconds, text) => imported.AddSeconds(seconds).ToString("yyyy-MM-dd HH:mm:ss.fffffff", CultureInfo.InvariantCulture) + " INFO General " + text;
             File.WriteAllLines(this.Sample("logs/ResultExplorer_Main_window.log"), new[]
             {
                 line(-60, "before the window"), " continued before",
@@ -67,6 +67,16 @@ namespace Ident.ResultExplorer.Tests
                 line(61, "after again"),
             });
             File.WriteAllLines(this.Sample("logs/ResultExplorer_Main_window_end.log"), new[] { line(0.4, "inside at the end"), " continued at the end" });
+            // An old error log, copied first, keeps the error log task busy while the main log task ends.
+            File.WriteAllLines(this.Sample("logs/ResultExplorer_ErrorLog_old.log"), Enumerable.Repeat(line(-86400, "old"), 2000));
+            File.SetLastWriteTime(this.Sample("logs/ResultExplorer_ErrorLog_old.log"), imported.AddDays(-1));
+            File.WriteAllLines(this.Sample("logs/ResultExplorer_ErrorLog_window.log"), new[]
+            {
+                line(-60, "before the window"), " continued before",
+                line(0.3, "inside"), " continued inside",
+                line(1, "at the window's end"), " continued at the window's end",
+                line(60, "after the window"),
+            });
 
             var result = this.Create(RunA);
 
@@ -75,6 +85,8 @@ namespace Ident.ResultExplorer.Tests
                 var expected = new[] { line(0.3, "inside one"), " continued inside one", line(0.6, "inside two"), " continued inside two", " and again", string.Empty };
                 Assert.Equal(expected, Read(zip, "ResultExplorer_Main_window.log").Split(new[] { Environment.NewLine }, StringSplitOptions.None));
                 Assert.Equal(line(0.4, "inside at the end") + Environment.NewLine + " continued at the end" + Environment.NewLine, Read(zip, "ResultExplorer_Main_window_end.log"));
+                expected = new[] { line(0.3, "inside"), " continued inside", line(1, "at the window's end"), " continued at the window's end", string.Empty };
+                Assert.Equal(expected, Read(zip, "ResultExplorer_ErrorLog_window.log").Split(new[] { Environment.NewLine }, StringSplitOptions.None));
             }
         }
 

@@ -1088,12 +1088,6 @@ namespace Ident.ResultExplorer.Services.SupportPackage
                 // empty log files (length of empty file = 0) are not created from SP - otherwise called "none processed log files"
                 // getting all main log, if extraction process is in progress
                 var emptyMainLogFiles = new DirectoryInfo(this.TempDirectoryPath).GetFiles().Where(f => f.Length == 0 && f.Name.Contains(mainfilePattern)).Select(f => f.Name);
-                // Resets the shared window to the run's start and end after the main logs are
-                // copied. The error log task runs at the same time and reads these fields, so the
-                // window it uses depends on timing. Without the AddSeconds(1), the new end
-                // excludes entries in the run's last second.
-                this.AuditTrailStartTime = this.Experiment.RunResult.StartTime.ToLocalTime();
-                this.AuditTrailEndTime = this.Experiment.RunResult.EndTime.ToLocalTime();
                 return emptyMainLogFiles.ToList();
             });
         }
@@ -1201,7 +1195,7 @@ namespace Ident.ResultExplorer.Services.SupportPackage
                                 }
 
                                 // Multiline entry? -> flush
-                                if (lastLogTime < endDate)
+                                if (lastLogTime <= endDate)
                                 {
                                     sw.Write(multilineEntry.ToString());
                                 }
