@@ -9,8 +9,6 @@ namespace Ident.ResultExplorer.Properties {
         
         private static global::System.Resources.ResourceManager _resourceManager;
         
-        private static global::System.Globalization.CultureInfo _resourceCulture;
-        
         /// <summary>
         ///   Returns the cached ResourceManager instance used by this class.
         /// </summary>
@@ -24,34 +22,21 @@ namespace Ident.ResultExplorer.Properties {
             }
         }
         
-        /// <summary>
-        ///   Overrides the current thread's CurrentUICulture for all lookups through this class.
-        /// </summary>
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        public static global::System.Globalization.CultureInfo Culture {
-            get {
-                return _resourceCulture;
-            }
-            set {
-                _resourceCulture = value;
-            }
-        }
-        
         public static string TrayIdentificationHelp {
             get {
-                return ResourceManager.GetString("TrayIdentificationHelp", _resourceCulture);
+                return ResourceManager.GetString("TrayIdentificationHelp");
             }
         }
         
         public static string RecallOptionsHelpDetail {
             get {
-                return ResourceManager.GetString("RecallOptionsHelpDetail", _resourceCulture);
+                return ResourceManager.GetString("RecallOptionsHelpDetail");
             }
         }
         
         public static string SelectRecallOptionsHelp {
             get {
-                return ResourceManager.GetString("SelectRecallOptionsHelp", _resourceCulture);
+                return ResourceManager.GetString("SelectRecallOptionsHelp");
             }
         }
     }

@@ -9,8 +9,6 @@ namespace Ident.ResultExplorer.Resources {
         
         private static global::System.Resources.ResourceManager _resourceManager;
         
-        private static global::System.Globalization.CultureInfo _resourceCulture;
-        
         /// <summary>
         ///   Returns the cached ResourceManager instance used by this class.
         /// </summary>
@@ -24,22 +22,9 @@ namespace Ident.ResultExplorer.Resources {
             }
         }
         
-        /// <summary>
-        ///   Overrides the current thread's CurrentUICulture for all lookups through this class.
-        /// </summary>
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        public static global::System.Globalization.CultureInfo Culture {
-            get {
-                return _resourceCulture;
-            }
-            set {
-                _resourceCulture = value;
-            }
-        }
-        
         public static string AssayFilterDisplayName {
             get {
-                return ResourceManager.GetString("AssayFilterDisplayName", _resourceCulture);
+                return ResourceManager.GetString("AssayFilterDisplayName");
             }
         }
     }

@@ -9,8 +9,6 @@ namespace Ident.ResultExplorer.Resources {
         
         private static global::System.Resources.ResourceManager _resourceManager;
         
-        private static global::System.Globalization.CultureInfo _resourceCulture;
-        
         /// <summary>
         ///   Returns the cached ResourceManager instance used by this class.
         /// </summary>
@@ -24,34 +22,21 @@ namespace Ident.ResultExplorer.Resources {
             }
         }
         
-        /// <summary>
-        ///   Overrides the current thread's CurrentUICulture for all lookups through this class.
-        /// </summary>
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        public static global::System.Globalization.CultureInfo Culture {
-            get {
-                return _resourceCulture;
-            }
-            set {
-                _resourceCulture = value;
-            }
-        }
-        
         public static string ExperimentExportService {
             get {
-                return ResourceManager.GetString("ExperimentExportService", _resourceCulture);
+                return ResourceManager.GetString("ExperimentExportService");
             }
         }
         
         public static string ExperimentImportService_WorkerThread_Name {
             get {
-                return ResourceManager.GetString("ExperimentImportService_WorkerThread_Name", _resourceCulture);
+                return ResourceManager.GetString("ExperimentImportService_WorkerThread_Name");
             }
         }
         
         public static string SupportPackageService_WorkerThread_Name {
             get {
-                return ResourceManager.GetString("SupportPackageService_WorkerThread_Name", _resourceCulture);
+                return ResourceManager.GetString("SupportPackageService_WorkerThread_Name");
             }
         }
     }

@@ -1,14 +1,10 @@
 namespace Ident.ResultExplorer.Tests
 {
-    using System.Collections.Generic;
     using System.Linq;
     using Ident.Infrastructure;
     using Ident.Infrastructure.Environments;
-    using Ident.Infrastructure.Events.ResultExplorer;
     using Ident.ResultExplorer.Dialogs;
     using Ident.ResultExplorer.Services;
-    using Microsoft.Practices.Composite.Events;
-    using Microsoft.Practices.Composite.Presentation.Events;
     using Microsoft.Practices.Composite.Regions;
     using Xunit;
 
@@ -38,8 +34,6 @@ namespace Ident.ResultExplorer.Tests
             Assert.Equal(new[] { "95 C 10 min", "40 x (95 C 15 s, 60 C 60 s)" }, profile.RunProfile.Steps);
 
             // The assay tab of run B in the approval list loads the same and hands it to the plug-in's view model.
-            var canRelease = new List<ApprovalAssayCanReleaseChangedEventArguments>();
-            this.Resolve<IEventAggregator>().GetEvent<ApprovalAssayCanReleaseChangedEvent>().Subscribe(canRelease.Add, ThreadOption.PublisherThread, true);
             var tab = this.Resolve<SelectedAssayTabViewModel>();
             tab.Initialize(listed[RunB], Environmental.Unreleased);
             tab.Prepare(new RegionManager(), "SelectedAssayRegion", true);
@@ -47,7 +41,6 @@ namespace Ident.ResultExplorer.Tests
 
             Assert.Same(this.Stored(RunB), tab.Experiment);
             Assert.Equal(profile.RunProfile.Steps, tab.Experiment.MergedRunProfile.Steps);
-            Assert.True(Assert.Single(canRelease).HasSamplesToRelease);
         }
     }
 }

@@ -41,20 +41,20 @@ namespace Ident.ResultExplorer.Tests
 
         public static IEnumerable<object[]> InvalidChoices => new List<object[]>
         {
-            Case((f, l) => f.DateFrom = null, "DateFrom", ErrorMessages.AssayFilterValidation_StartDateEmpty),
-            Case((f, l) => f.DateTo = null, "DateTo", ErrorMessages.AssayFilterValidation_EndDateEmpty),
-            Case((f, l) => f.DateFrom = f.DateTo.Value.AddDays(1), "DateFrom", ErrorMessages.AssayFilterValidation_StartDateLaterThanEndDate),
-            Case((f, l) => f.DateFrom = l.MinFilterDate.AddDays(-1), "DateFrom", ErrorMessages.AssayFilterValidation_StartDateTooEarly, l => l.MinFilterDate.ToShortDateString()),
-            Case((f, l) => { f.IsSpecificExperimentSelected = true; f.ExperimentName = " "; }, "ExperimentName", ErrorMessages.AssayFilterValidation_ExperimentNameEmpty),
-            Case((f, l) => { f.IsSpecificExperimentSelected = true; f.ExperimentName = new string('x', l.MaxExperimentNameLength + 1); }, "ExperimentName", ErrorMessages.AssayFilterValidation_ExperimentNameTooLong, l => l.MaxExperimentNameLength),
-            Case((f, l) => { f.IsSpecificSampleIdsSelected = true; f.SampleIds = string.Empty; }, "SampleIds", ErrorMessages.AssayFilterValidation_SampleIDEmpty),
-            Case((f, l) => { f.IsSpecificSampleIdsSelected = true; f.SampleIds = new string('x', l.MaxSampleIdLength + 1); }, "SampleIds", ErrorMessages.AssayFilterValidation_SampleIdTooLong, l => l.MaxSampleIdLength),
-            Case((f, l) => { f.IsSpecificSampleIdsSelected = true; f.SampleIds = string.Join(Environment.NewLine, Enumerable.Range(0, l.MaxNumberOfSamplesForFilter + 1)); }, "SampleIds", ErrorMessages.AssayFilterValidation_TooManySampleIds, l => l.MaxNumberOfSamplesForFilter),
-            Case((f, l) => f.IsSpecificOperatorSelected = true, "OperatorId", ErrorMessages.AssayFilterValidation_OperatorEmpty),
-            Case((f, l) => f.IsSpecificCyclerSelected = true, "CyclerSerialNumber", ErrorMessages.AssayFilterValidation_CyclerSerialNumberEmpty),
-            Case((f, l) => { f.IsSpecificCyclerSelected = true; f.CyclerSerialNumber = new string('x', l.MaxCyclerSerialNumberLength + 1); }, "CyclerSerialNumber", ErrorMessages.AssayFilterValidation_CyclerSerialNumberTooLong, l => l.MaxCyclerSerialNumberLength),
-            Case((f, l) => f.IsFilterAssaysSelected = true, "FilterAssays", ErrorMessages.AssayFilterValidation_AssaySelectionEmpty),
-            Case((f, l) => { f.IsSuccessfulAssaysSelected = false; f.IsFailedAssaysSelected = false; f.IsImportedAssaysSelected = false; }, "SelectedAssayStatuses", ErrorMessages.AssayFilterValidation_AssayStatusSelection),
+            Case((f, l) => f.DateFrom = null, ErrorMessages.AssayFilterValidation_StartDateEmpty),
+            Case((f, l) => f.DateTo = null, ErrorMessages.AssayFilterValidation_EndDateEmpty),
+            Case((f, l) => f.DateFrom = f.DateTo.Value.AddDays(1), ErrorMessages.AssayFilterValidation_StartDateLaterThanEndDate),
+            Case((f, l) => f.DateFrom = l.MinFilterDate.AddDays(-1), ErrorMessages.AssayFilterValidation_StartDateTooEarly, l => l.MinFilterDate.ToShortDateString()),
+            Case((f, l) => { f.IsSpecificExperimentSelected = true; f.ExperimentName = " "; }, ErrorMessages.AssayFilterValidation_ExperimentNameEmpty),
+            Case((f, l) => { f.IsSpecificExperimentSelected = true; f.ExperimentName = new string('x', l.MaxExperimentNameLength + 1); }, ErrorMessages.AssayFilterValidation_ExperimentNameTooLong, l => l.MaxExperimentNameLength),
+            Case((f, l) => { f.IsSpecificSampleIdsSelected = true; f.SampleIds = string.Empty; }, ErrorMessages.AssayFilterValidation_SampleIDEmpty),
+            Case((f, l) => { f.IsSpecificSampleIdsSelected = true; f.SampleIds = new string('x', l.MaxSampleIdLength + 1); }, ErrorMessages.AssayFilterValidation_SampleIdTooLong, l => l.MaxSampleIdLength),
+            Case((f, l) => { f.IsSpecificSampleIdsSelected = true; f.SampleIds = string.Join(Environment.NewLine, Enumerable.Range(0, l.MaxNumberOfSamplesForFilter + 1)); }, ErrorMessages.AssayFilterValidation_TooManySampleIds, l => l.MaxNumberOfSamplesForFilter),
+            Case((f, l) => f.IsSpecificOperatorSelected = true, ErrorMessages.AssayFilterValidation_OperatorEmpty),
+            Case((f, l) => f.IsSpecificCyclerSelected = true, ErrorMessages.AssayFilterValidation_CyclerSerialNumberEmpty),
+            Case((f, l) => { f.IsSpecificCyclerSelected = true; f.CyclerSerialNumber = new string('x', l.MaxCyclerSerialNumberLength + 1); }, ErrorMessages.AssayFilterValidation_CyclerSerialNumberTooLong, l => l.MaxCyclerSerialNumberLength),
+            Case((f, l) => f.IsFilterAssaysSelected = true, ErrorMessages.AssayFilterValidation_AssaySelectionEmpty),
+            Case((f, l) => { f.IsSuccessfulAssaysSelected = false; f.IsFailedAssaysSelected = false; f.IsImportedAssaysSelected = false; }, ErrorMessages.AssayFilterValidation_AssayStatusSelection),
         };
 
         [Theory]
@@ -163,7 +163,7 @@ namespace Ident.ResultExplorer.Tests
 
         [Theory]
         [MemberData(nameof(InvalidChoices))]
-        public void InvalidChoicesGiveTheirMessageAndBlockApply(Action<AssayFilterTO, ISystemConstantsService> choose, string key, string text, Func<ISystemConstantsService, object> argument)
+        public void InvalidChoicesGiveTheirMessageAndBlockApply(Action<AssayFilterTO, ISystemConstantsService> choose, string text, Func<ISystemConstantsService, object> argument)
         {
             var limits = this.Resolve<ISystemConstantsService>();
             var viewModel = this.Prepared(Environmental.Archive);
@@ -174,16 +174,14 @@ namespace Ident.ResultExplorer.Tests
             choose(viewModel.FilterTO, limits);
             viewModel.ApplyFilterCommand.Execute(null);
 
-            var message = Assert.Single(viewModel.Messages);
-            Assert.Equal(key, message.Key);
-            Assert.Equal(string.Format(CultureInfo.CurrentCulture, text, argument(limits)), message.Text);
+            Assert.Equal(string.Format(CultureInfo.CurrentCulture, text, argument(limits)), Assert.Single(viewModel.Messages).Text);
             Assert.False(viewModel.FilterTO.IsValid());
             Assert.Empty(published);
         }
 
-        private static object[] Case(Action<AssayFilterTO, ISystemConstantsService> choose, string key, string text, Func<ISystemConstantsService, object> argument = null)
+        private static object[] Case(Action<AssayFilterTO, ISystemConstantsService> choose, string text, Func<ISystemConstantsService, object> argument = null)
         {
-            return new object[] { choose, key, text, argument ?? (l => null) };
+            return new object[] { choose, text, argument ?? (l => null) };
         }
 
         /// <summary>

@@ -16,7 +16,6 @@ namespace Ident.ResultExplorer.Tests
     using Ident.ResultExplorer.Services;
     using Ident.ResultExplorer.TransferObjects;
     using Microsoft.Practices.Composite.Events;
-    using Microsoft.Practices.Composite.Presentation.Events;
     using Xunit;
 
     /// <summary>
@@ -45,7 +44,7 @@ namespace Ident.ResultExplorer.Tests
             Assert.Equal(this.Stored(RunB).Assays[0].Id, assay.Id);
 
             var published = new List<AssayFilterResultEventArguments>();
-            this.Resolve<IEventAggregator>().GetEvent<AssayFilterResultEvent>().Subscribe(published.Add, ThreadOption.PublisherThread, true);
+            this.Resolve<IEventAggregator>().GetEvent<AssayFilterResultEvent>().Subscribe(published.Add);
             controller.SetAssayFilterOptions(MayFilter(), Environmental.Released);
             var result = this.Run<AssayFilterResultEvent, AssayFilterResultEventArguments>(h => controller.RetrieveReleasedAssaysAsync(h, ApplicationModes.Closed));
 

@@ -3,7 +3,6 @@ namespace Ident.ResultExplorer.Tests
     using System.IO;
     using System.Linq;
     using Ident.Infrastructure.Services;
-    using Ident.Infrastructure.Services.RGAMImportExport;
     using Ident.ObjectModel.DataTypes;
     using Ident.ObjectModel.Experiments;
     using Ident.ResultExplorer.Events.ExperimentExport;
@@ -40,10 +39,8 @@ namespace Ident.ResultExplorer.Tests
                 {
                     Assert.Equal(new[] { name + ".rex", name + ".rgam" }, zip.EntryFileNames.OrderBy(n => n));
                     zip[name + ".rex"].Extract(this.Sample("export"));
-                    var rgam = new MemoryStream();
-                    zip[name + ".rgam"].Extract(rgam);
-                    rgam.Position = 0;
-                    var fromRgam = this.Resolve<IRGAMExperimentSerializationService>().Deserialize(rgam);
+                    zip[name + ".rgam"].Extract(this.Sample("export"));
+                    var fromRgam = this.Resolve<IXmlSerializationService>().Deserialize<Experiment>(this.Sample("export/" + name + ".rgam"), false, false);
                     var fromRex = this.Resolve<IXmlSerializationService>().Deserialize<Experiment>(this.Sample("export/" + name + ".rex"), false, false);
                     var samples = this.Stored(name).Assays[0].Samples.Select(s => s.SampleId).ToList();
                     Assert.Equal(samples, fromRgam.Assays[0].Samples.Select(s => s.SampleId));

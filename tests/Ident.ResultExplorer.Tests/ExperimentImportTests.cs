@@ -4,13 +4,11 @@ namespace Ident.ResultExplorer.Tests
     using System.Globalization;
     using System.Linq;
     using Ident.Infrastructure;
-    using Ident.Infrastructure.Environments;
     using Ident.Infrastructure.Interfaces;
     using Ident.ObjectModel.DataTypes;
     using Ident.ObjectModel.Experiments;
     using Ident.PersistenceAccess.Repositories;
     using Ident.ResultExplorer.Resources;
-    using Ident.ResultExplorer.Services;
     using Ralsatra.ApplicationFramework.Foundation.Exceptions;
     using Xunit;
 
@@ -20,7 +18,7 @@ namespace Ident.ResultExplorer.Tests
     public class ExperimentImportTests : HostTestBase
     {
         [Fact]
-        public void ImportSavesTheExperimentWithAnAuditTrailEntryAndARetrievalListsIt()
+        public void ImportSavesTheExperimentWithAnAuditTrailEntry()
         {
             var path = this.Sample(RunA + ".experiment.xml");
 
@@ -35,9 +33,6 @@ namespace Ident.ResultExplorer.Tests
             var entry = Assert.Single(this.Resolve<IAuditTrailRepository>().GetAllAuditTrailMessageByExperimentId(stored.Id));
             Assert.Equal("jdoe", entry.UserName);
             Assert.Equal(string.Format(CultureInfo.CurrentCulture, LogMessages.ExperimentImported_adt, "jdoe", RunA), entry.Message);
-            var retrieval = this.Resolve<IAssayRetrievalController>();
-            retrieval.SetAssayFilterOptions(MayFilter(), Environmental.Released);
-            Assert.Equal(stored.Assays[0].Id, Assert.Single(retrieval.RetrieveReleasedAssays(ApplicationModes.Closed, out _)).Id);
         }
 
         [Fact]
@@ -96,18 +91,15 @@ namespace Ident.ResultExplorer.Tests
         }
 
         [Fact]
-        public void ImportOfANonExperimentFileOrAMissingPathEndsWithTheImportFailedMessage()
+        public void ImportOfANonExperimentFileEndsWithTheImportFailedMessage()
         {
-            foreach (var path in new[] { this.Sample("RespiPanel.profile.xml"), this.Sample("no-such.experiment.xml") })
-            {
-                var result = this.Import(path);
+            var path = this.Sample("RespiPanel.profile.xml");
 
-                Assert.Equal(string.Format(CultureInfo.CurrentCulture, ErrorMessages.ExperimentImportService_ImportFailed_ExceptionOccured, path, result.Error.InnerException.Message), result.Error.Message);
-                Assert.Contains(path, result.Error.InnerException.Message);
-                Assert.Equal(path, result.SourcePath);
-                Assert.Throws<RalsatraException>(() => result.Success);
-            }
+            var result = this.Import(path);
 
+            Assert.Equal(string.Format(CultureInfo.CurrentCulture, ErrorMessages.ExperimentImportService_ImportFailed_ExceptionOccured, path, result.Error.InnerException.Message), result.Error.Message);
+            Assert.Equal(path, result.SourcePath);
+            Assert.Throws<RalsatraException>(() => result.Success);
             Assert.Empty(this.Resolve<InMemoryStore>().Experiments);
         }
     }

@@ -89,10 +89,11 @@ namespace Ident.ResultExplorer.Tests
             using (var done = new ManualResetEvent(false))
             {
                 var completed = this.Resolve<IEventAggregator>().GetEvent<TEvent>();
-                var token = completed.Subscribe(args => { result = args; done.Set(); }, ThreadOption.PublisherThread, true, args => args.Handle == handle);
+                Action<TArgs> onCompleted = args => { result = args; done.Set(); };
+                completed.Subscribe(onCompleted, ThreadOption.PublisherThread, true, args => args.Handle == handle);
                 start(handle);
                 Assert.True(done.WaitOne(TimeSpan.FromSeconds(60)), typeof(TEvent).Name + " did not come");
-                completed.Unsubscribe(token);
+                completed.Unsubscribe(onCompleted);
                 return result;
             }
         }

@@ -1,11 +1,11 @@
 namespace Ident.Infrastructure.UserInterface
 {
-    using System.Collections.Generic;
     using Ralsatra.ApplicationFramework.Foundation.Events;
 
     /// <summary>
     /// Asks the open views whether they hold unsaved changes (before the application closes or
-    /// the user signs out); each answers by adding the caption of a dialog to show.
+    /// the user signs out); each answers by adding the caption of a dialog to show. The asking
+    /// part belongs to the host, which is not part of this program.
     /// </summary>
     public class PersistenceCheckEvent : EventAggregatorEventBase<PersistenceCheckEventArgs>
     {
@@ -13,16 +13,8 @@ namespace Ident.Infrastructure.UserInterface
 
     public class PersistenceCheckEventArgs
     {
-        private readonly List<string> dialogs = new List<string>();
-
-        /// <summary>
-        /// Gets the captions of the views with unsaved changes.
-        /// </summary>
-        public IList<string> Dialogs => this.dialogs;
-
         public void AddDialog(string caption)
         {
-            this.dialogs.Add(caption);
         }
     }
 }

@@ -47,12 +47,12 @@ namespace Ident.ObjectModel.Experiments
 
         public IList<Assay> Assays { get; set; } = new List<Assay>();
 
-        public new Experiment DeepClone() => (Experiment)this.Clone();
+        public Experiment DeepClone() => (Experiment)this.Clone();
 
         /// <summary>
         /// Gets a deep copy whose experiment and assays carry no store ids.
         /// </summary>
-        public new Experiment DeepCloneWithoutPersistenceInformation()
+        public Experiment DeepCloneWithoutPersistenceInformation()
         {
             var copy = this.DeepClone();
             copy.Id = 0;

@@ -13,14 +13,11 @@ namespace Ralsatra.ApplicationFramework.Internationalization
         {
             this.ResourceManager = resourceManager;
             this.Key = key;
-            this.Id = id;
         }
 
         public ResourceManager ResourceManager { get; }
 
         public string Key { get; }
-
-        public int Id { get; }
 
         /// <summary>
         /// Gets the text in the current UI culture; the key itself when the resources lack it.

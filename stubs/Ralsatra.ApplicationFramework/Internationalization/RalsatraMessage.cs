@@ -20,10 +20,6 @@ namespace Ralsatra.ApplicationFramework.Internationalization
             this.arguments = arguments ?? new object[0];
         }
 
-        public MessageKey Key => this.key;
-
-        public object[] Arguments => this.arguments;
-
         public override string ToStringUI()
         {
             var values = this.arguments.Select(a => a is RalsatraMessageBase message ? message.ToStringUI() : a).ToArray();

@@ -14,19 +14,9 @@ namespace Ralsatra.Theme.AttachedProperties
         public static readonly DependencyProperty TopicProperty = DependencyProperty.RegisterAttached(
             "Topic", typeof(string), typeof(ContextHelp), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
 
-        public static string GetGlobalContext(DependencyObject element)
-        {
-            return (string)element.GetValue(GlobalContextProperty);
-        }
-
         public static void SetGlobalContext(DependencyObject element, string value)
         {
             element.SetValue(GlobalContextProperty, value);
-        }
-
-        public static string GetTopic(DependencyObject element)
-        {
-            return (string)element.GetValue(TopicProperty);
         }
 
         public static void SetTopic(DependencyObject element, string value)

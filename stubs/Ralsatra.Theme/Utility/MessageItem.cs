@@ -2,18 +2,15 @@
 namespace Ralsatra.Theme.Utility
 {
     /// <summary>
-    /// A message shown in a message list, with the key of the field it is about.
+    /// A message shown in a message list.
     /// </summary>
     public class MessageItem
     {
-        public MessageItem(string text, string key)
+        public MessageItem(string text)
         {
             this.Text = text;
-            this.Key = key;
         }
 
         public string Text { get; }
-
-        public string Key { get; }
     }
 }

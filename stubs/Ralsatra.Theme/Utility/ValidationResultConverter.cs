@@ -13,13 +13,12 @@ namespace Ralsatra.Theme.Utility
     public static class ValidationResultConverter
     {
         /// <summary>
-        /// Gets one item per result: its message as text (translated when it is a RalsatraMessageBase) and its key.
+        /// Gets one item per result: its message as text (translated when it is a RalsatraMessageBase).
         /// </summary>
         public static IEnumerable<MessageItem> ConvertToMessageItems(ValidationResults validationResults)
         {
             return validationResults.Select(result => new MessageItem(
-                result.Message is RalsatraMessageBase message ? message.ToStringUI() : Convert.ToString(result.Message),
-                result.Key)).ToList();
+                result.Message is RalsatraMessageBase message ? message.ToStringUI() : Convert.ToString(result.Message))).ToList();
         }
     }
 }

@@ -12,12 +12,9 @@ namespace Xceed.Wpf.DataGrid
         public DataGridItemProperty(string name, Type dataType)
         {
             this.Name = name;
-            this.DataType = dataType;
         }
 
         public string Name { get; }
-
-        public Type DataType { get; }
 
         /// <summary>
         /// Gets or sets the comparer for sorting by this property; null means the values' own order.

@@ -12,15 +12,9 @@ namespace Ident.Infrastructure.Events.AssayProfiles
 
     public class AssayProfileExportCompletedArgs : AsyncServiceCompletedArgs
     {
-        public AssayProfileExportCompletedArgs(RalsatraException error, bool canceled, ServiceHandle handle, string filePath)
+        public AssayProfileExportCompletedArgs(RalsatraException error, bool canceled, ServiceHandle handle)
             : base(error, canceled, handle)
         {
-            this.FilePath = filePath;
         }
-
-        /// <summary>
-        /// Gets the file the profile was written to.
-        /// </summary>
-        public string FilePath { get; }
     }
 }

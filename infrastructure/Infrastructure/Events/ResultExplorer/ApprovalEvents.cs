@@ -101,10 +101,7 @@ namespace Ident.Infrastructure.Events.ResultExplorer
     {
         public AssayHasBeenResetEventArgs(int assayId)
         {
-            this.AssayId = assayId;
         }
-
-        public int AssayId { get; }
     }
 
     /// <summary>

@@ -29,9 +29,9 @@ namespace Ident.Infrastructure.Services.AssayProfiles
                 () =>
                 {
                     this.serializationService.Serialize(assayProfile, filePath, true);
-                    return new AssayProfileExportCompletedArgs(null, false, handle, filePath);
+                    return new AssayProfileExportCompletedArgs(null, false, handle);
                 },
-                error => new AssayProfileExportCompletedArgs(error, false, handle, filePath));
+                error => new AssayProfileExportCompletedArgs(error, false, handle));
         }
     }
 }

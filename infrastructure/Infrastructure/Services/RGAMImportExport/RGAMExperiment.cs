@@ -4,13 +4,11 @@ namespace Ident.Infrastructure.Services.RGAMImportExport
     using Ident.ObjectModel.Experiments;
 
     /// <summary>
-    /// Writes experiments to and reads them from RGAM streams (the application's experiment XML).
+    /// Writes experiments to RGAM streams (the application's experiment XML).
     /// </summary>
     public interface IRGAMExperimentSerializationService
     {
         void Serialize(Experiment experiment, Stream target);
-
-        Experiment Deserialize(Stream source);
     }
 
     /// <summary>
@@ -29,11 +27,6 @@ namespace Ident.Infrastructure.Services.RGAMImportExport
         public void Serialize(Experiment experiment, Stream target)
         {
             XmlSerializationService.Write(experiment, target);
-        }
-
-        public Experiment Deserialize(Stream source)
-        {
-            return (Experiment)XmlSerializationService.Read(typeof(Experiment), source, false, false);
         }
     }
 

@@ -28,12 +28,12 @@ namespace Ident.ObjectModel.Profiles.Assay
 
         public RunProfile RunProfile { get; set; }
 
-        public new AssayProfile DeepClone() => (AssayProfile)this.Clone();
+        public AssayProfile DeepClone() => (AssayProfile)this.Clone();
 
         /// <summary>
         /// Gets a deep copy that carries no store id.
         /// </summary>
-        public new AssayProfile DeepCloneWithoutPersistenceInformation()
+        public AssayProfile DeepCloneWithoutPersistenceInformation()
         {
             var copy = this.DeepClone();
             copy.Id = 0;

@@ -11,19 +11,12 @@ namespace Microsoft.Practices.Composite.Regions
     {
         string Name { get; }
 
-        IEnumerable<object> Views { get; }
-
         IEnumerable<object> ActiveViews { get; }
 
         /// <summary>
         /// Raised when a view is activated, deactivated or removed.
         /// </summary>
         event EventHandler ActiveViewsChanged;
-
-        /// <summary>
-        /// Adds a view and returns the region manager that holds this region.
-        /// </summary>
-        IRegionManager Add(object view);
 
         /// <summary>
         /// Adds a view; with <paramref name="createRegionManagerScope"/> returns a new region manager for the view's own regions.

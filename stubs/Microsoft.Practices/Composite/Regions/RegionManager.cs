@@ -58,14 +58,7 @@ namespace Microsoft.Practices.Composite.Regions
 
             public string Name { get; }
 
-            public IEnumerable<object> Views => this.views.ToList();
-
             public IEnumerable<object> ActiveViews => this.activeViews.ToList();
-
-            public IRegionManager Add(object view)
-            {
-                return this.Add(view, null, false);
-            }
 
             public IRegionManager Add(object view, string viewName, bool createRegionManagerScope)
             {

@@ -11,12 +11,6 @@ namespace Microsoft.Practices.Unity.InterceptionExtension
     {
         public TagAttribute(string tag)
         {
-            this.Tag = tag;
         }
-
-        /// <summary>
-        /// Gets the tag.
-        /// </summary>
-        public string Tag { get; }
     }
 }

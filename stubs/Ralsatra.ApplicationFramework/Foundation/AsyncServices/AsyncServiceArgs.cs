@@ -50,12 +50,6 @@ namespace Ralsatra.ApplicationFramework.Foundation.AsyncServices
     {
         public AsyncServiceProgressArgs(int progressPercentage, ServiceHandle handle)
         {
-            this.ProgressPercentage = progressPercentage;
-            this.Handle = handle;
         }
-
-        public int ProgressPercentage { get; }
-
-        public ServiceHandle Handle { get; }
     }
 }

@@ -8,9 +8,8 @@ namespace Ralsatra.ApplicationFramework.Foundation.AsyncServices
 
     /// <summary>
     /// Base of the workers: subclasses do the work in <see cref="DoWork"/>, check
-    /// <see cref="ShouldStop"/> and report through <see cref="SendProgressEvent"/> and
-    /// <see cref="SendCompletedEvent"/>, which publish through the event aggregator by way of the
-    /// dispatcher. An exception out of DoWork ends the call with the completed event that
+    /// <see cref="ShouldStop"/> and report through <see cref="SendCompletedEvent"/>, which
+    /// publishes through the event aggregator by way of the dispatcher. An exception out of DoWork ends the call with the completed event that
     /// <see cref="CreateExceptionArguments"/> builds; one thrown after the completed event was sent
     /// (e.g. by a subscriber) is only logged.
     /// </summary>
@@ -85,11 +84,6 @@ namespace Ralsatra.ApplicationFramework.Foundation.AsyncServices
         {
             this.completedSent = true;
             this.Dispatcher.Invoke(() => this.EventAggregator.GetEvent<TCompletedEvent>().Publish(arguments));
-        }
-
-        protected void SendProgressEvent(TProgressArgs arguments)
-        {
-            this.Dispatcher.Invoke(() => this.EventAggregator.GetEvent<TProgressEvent>().Publish(arguments));
         }
     }
 }

@@ -16,8 +16,6 @@ namespace Ralsatra.ApplicationFramework.Foundation.Data
     public interface IGenericTransaction : IDisposable
     {
         void Commit();
-
-        void Rollback();
     }
 
     /// <summary>
@@ -44,15 +42,11 @@ namespace Ralsatra.ApplicationFramework.Foundation.Data
     }
 
     /// <summary>
-    /// A transaction whose commit and rollback do nothing: the in-memory store has no pending changes.
+    /// A transaction whose commit does nothing: the in-memory store has no pending changes.
     /// </summary>
     public class GenericTransaction : IGenericTransaction
     {
         public void Commit()
-        {
-        }
-
-        public void Rollback()
         {
         }
 

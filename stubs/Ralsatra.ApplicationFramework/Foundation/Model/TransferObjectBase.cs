@@ -44,16 +44,6 @@ namespace Ralsatra.ApplicationFramework.Foundation.Model
             return this.Clone();
         }
 
-        public TransferObjectBase DeepClone()
-        {
-            return (TransferObjectBase)this.Clone();
-        }
-
-        public TransferObjectBase DeepCloneWithoutPersistenceInformation()
-        {
-            return (TransferObjectBase)this.CloneWithoutPersistenceInformation();
-        }
-
         /// <summary>
         /// Tells whether <paramref name="other"/> holds the same data: equal serialized graphs.
         /// </summary>

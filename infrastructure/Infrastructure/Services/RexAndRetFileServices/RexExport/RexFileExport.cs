@@ -33,16 +33,10 @@ namespace Ident.Infrastructure.Services.RexAndRetFileServices.RexExport
 
     public class RexFileExportCompletedArgs : AsyncServiceCompletedArgs
     {
-        public RexFileExportCompletedArgs(RalsatraException error, bool canceled, ServiceHandle handle, string path)
+        public RexFileExportCompletedArgs(RalsatraException error, bool canceled, ServiceHandle handle)
             : base(error, canceled, handle)
         {
-            this.Path = path;
         }
-
-        /// <summary>
-        /// Gets the file the experiment was written to.
-        /// </summary>
-        public string Path { get; }
     }
 
     /// <summary>
@@ -66,9 +60,9 @@ namespace Ident.Infrastructure.Services.RexAndRetFileServices.RexExport
                 () =>
                 {
                     this.serializationService.Serialize(args.Experiment, args.Path, true);
-                    return new RexFileExportCompletedArgs(null, false, handle, args.Path);
+                    return new RexFileExportCompletedArgs(null, false, handle);
                 },
-                error => new RexFileExportCompletedArgs(error, false, handle, args.Path));
+                error => new RexFileExportCompletedArgs(error, false, handle));
         }
     }
 }

@@ -20,21 +20,6 @@ namespace Microsoft.Practices.Composite.Presentation.Events
             return this.Subscribe(action, ThreadOption.PublisherThread, false, null);
         }
 
-        public SubscriptionToken Subscribe(Action<TPayload> action, ThreadOption threadOption)
-        {
-            return this.Subscribe(action, threadOption, false, null);
-        }
-
-        public SubscriptionToken Subscribe(Action<TPayload> action, bool keepSubscriberReferenceAlive)
-        {
-            return this.Subscribe(action, ThreadOption.PublisherThread, keepSubscriberReferenceAlive, null);
-        }
-
-        public SubscriptionToken Subscribe(Action<TPayload> action, ThreadOption threadOption, bool keepSubscriberReferenceAlive)
-        {
-            return this.Subscribe(action, threadOption, keepSubscriberReferenceAlive, null);
-        }
-
         /// <summary>
         /// Subscribes <paramref name="action"/> for the payloads that pass <paramref name="filter"/> (all, if null).
         /// UIThread subscribers are called through the synchronization context of the subscribing thread,
@@ -43,7 +28,7 @@ namespace Microsoft.Practices.Composite.Presentation.Events
         public virtual SubscriptionToken Subscribe(Action<TPayload> action, ThreadOption threadOption, bool keepSubscriberReferenceAlive, Predicate<TPayload> filter)
         {
             var context = SynchronizationContext.Current;
-            var subscription = new Subscription { Action = action, Filter = filter, Token = new SubscriptionToken() };
+            var subscription = new Subscription { Action = action, Filter = filter };
             if (threadOption == ThreadOption.BackgroundThread)
             {
                 subscription.Call = payload => ThreadPool.QueueUserWorkItem(_ => action(payload));
@@ -62,7 +47,7 @@ namespace Microsoft.Practices.Composite.Presentation.Events
                 this.subscriptions.Add(subscription);
             }
 
-            return subscription.Token;
+            return new SubscriptionToken();
         }
 
         /// <summary>
@@ -100,22 +85,10 @@ namespace Microsoft.Practices.Composite.Presentation.Events
             }
         }
 
-        /// <summary>
-        /// Removes the subscription identified by <paramref name="token"/>.
-        /// </summary>
-        public virtual void Unsubscribe(SubscriptionToken token)
-        {
-            lock (this.subscriptions)
-            {
-                this.subscriptions.RemoveAll(s => s.Token == token);
-            }
-        }
-
         private sealed class Subscription
         {
             public Action<TPayload> Action;
             public Predicate<TPayload> Filter;
-            public SubscriptionToken Token;
             public Action<TPayload> Call;
         }
     }
