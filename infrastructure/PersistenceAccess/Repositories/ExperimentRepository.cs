@@ -16,8 +16,8 @@ namespace Ident.PersistenceAccess.Repositories
     /// as released when it is VerifiedBetaOnly (partially released) or fully released, and as
     /// imported (list status Imported) when its experiment carries no application id, which the
     /// import clears. An assay shows as locked while another user than the signed-in one holds a
-    /// lock on it that has not timed out. An advanced filter without release statuses takes those of its list: the
-    /// released ones, or those not fully released. The lists are ordered by run start, newest
+    /// lock on it that has not timed out. An advanced filter without release statuses takes those
+    /// of its list: the released ones, or those not fully released. The lists are ordered by run start, newest
     /// first, and cut at the maximum query size of the system constants.
     /// </summary>
     public class ExperimentRepository : IExperimentRepositoryProxy
@@ -65,7 +65,7 @@ namespace Ident.PersistenceAccess.Repositories
                 filter.EndDate,
                 applicationMode,
                 (e, a, to) => (includeFullyReleased || !FullyReleased.Contains(a.ReleaseStatus))
-                    && (filter.ReleaseStatuses.Count == 0 ? !includeFullyReleased || PartlyReleased.Concat(FullyReleased).Contains(a.ReleaseStatus) : filter.ReleaseStatuses.Contains(a.ReleaseStatus))
+                    && (filter.ReleaseStatuses.Count == 0 ? !includeFullyReleased || IsReleased(a.ReleaseStatus, true) : filter.ReleaseStatuses.Contains(a.ReleaseStatus))
                     && (!filter.FilterAssays || filter.AssayNames.Contains(a.AssayProfileName))
                     && (!filter.FilterExperimentStatus || filter.AssayStatuses.Contains(to.Status))
                     && (!filter.FilterExperiment || Same(e.Name, filter.ExperimentName))
@@ -77,7 +77,7 @@ namespace Ident.PersistenceAccess.Repositories
 
         public IList<AssayTO> GetReleasedAssaysByDateInterval(DateTime startDate, DateTime endDate, ApplicationMode applicationMode, bool includeFullyReleased, out bool wasRestricted)
         {
-            return this.Query(startDate, endDate, applicationMode, (e, a, to) => PartlyReleased.Contains(a.ReleaseStatus) || (includeFullyReleased && FullyReleased.Contains(a.ReleaseStatus)), out wasRestricted);
+            return this.Query(startDate, endDate, applicationMode, (e, a, to) => IsReleased(a.ReleaseStatus, includeFullyReleased), out wasRestricted);
         }
 
         public IList<AssayTO> GetUnreleasedAssaysByDateInterval(DateTime startDate, DateTime endDate, ApplicationMode applicationMode, out bool wasRestricted)
@@ -115,6 +115,8 @@ namespace Ident.PersistenceAccess.Repositories
                 this.store.Experiments.RemoveAll(e => e.Id == experiment.Id);
             }
         }
+
+        private static bool IsReleased(AssayReleaseStatus status, bool includeFullyReleased) => PartlyReleased.Contains(status) || (includeFullyReleased && FullyReleased.Contains(status));
 
         private static bool Same(string stored, string wanted) => string.Equals(stored?.Trim(), wanted?.Trim(), StringComparison.OrdinalIgnoreCase);
 
