@@ -274,7 +274,7 @@ namespace ResultExplorerHost
             Console.WriteLine(listedAssays.Count + " assay(s)" + (result.WasRestricted ? ", cut at the maximum number" : string.Empty));
             foreach (var assay in listedAssays)
             {
-                Console.WriteLine("  " + assay.ExperimentName + " / " + assay.Name + " " + assay.Version + ": status " + assay.Status + ", release " + assay.ReleaseStatus + ", run " + assay.RunDateString
+                Console.WriteLine("  " + assay.ExperimentName + " / " + assay.Name + " " + assay.Version + ": status " + Shown(assay.Status) + ", release " + Shown(assay.ReleaseStatus) + ", run " + assay.RunDateString
                     + ", operator " + assay.OperatorName + " (" + assay.OperatorFullName + "), plug-in " + assay.PluginName + (assay.IsPluginOutdated ? " (outdated)" : string.Empty)
                     + (assay.IsLocked ? ", locked by " + assay.LockOwnerUserName : string.Empty));
             }
@@ -360,6 +360,11 @@ namespace ResultExplorerHost
         private static AssayTO Listed(string experimentName, string assayName) => listedAssays.FirstOrDefault(t => t.ExperimentName == experimentName && t.Name == assayName)
             ?? throw new ArgumentException("the last list has no assay " + assayName + " of experiment " + experimentName);
 
+        /// <summary>
+        /// The text the screens show for an enum value.
+        /// </summary>
+        private static string Shown<T>(T value) => new EnumTranslator<T>().Translate(value).ToString();
+
         private static void Show(string experimentName, string assayName)
         {
             var assayTO = Listed(experimentName, assayName);
@@ -369,7 +374,7 @@ namespace ResultExplorerHost
                 + ", run " + experiment.RunResult.StartTime.ToString("u") + " - " + experiment.RunResult.EndTime.ToString("u"));
             foreach (var assay in experiment.Assays)
             {
-                Console.WriteLine("  assay " + assay.Id + " " + assay.AssayProfileKey + ": status " + assay.AnalysisResult.AssayStatus + ", release " + assay.ReleaseStatus
+                Console.WriteLine("  assay " + assay.Id + " " + assay.AssayProfileKey + ": status " + Shown(assay.AnalysisResult.AssayStatus) + ", release " + Shown(assay.ReleaseStatus)
                     + ", samples " + string.Join(", ", assay.Samples.Select(s => s.SampleId + " (tube " + string.Join("/", s.TubePositions) + ")")));
             }
 

@@ -9,6 +9,7 @@ namespace HostStandIns
     using Ident.Infrastructure.Events.ReportViewer;
     using Ident.Infrastructure.Interfaces;
     using Ident.Infrastructure.Interfaces.Plugins;
+    using Ident.ObjectModel.DataTypes;
     using Ident.ObjectModel.Profiles.Assay;
     using Microsoft.Practices.Composite.Events;
     using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
@@ -61,7 +62,7 @@ namespace HostStandIns
                 var assay = experiment.Assays.First(a => a.AssayProfileKey == assayProfileKey);
                 var text = new StringBuilder();
                 text.AppendLine("Experiment: " + experiment.Name + ", run " + experiment.RunResult.StartTime.ToString("u") + " - " + experiment.RunResult.EndTime.ToString("u") + ", operator " + experiment.OperatorName);
-                text.AppendLine("Assay: " + assayProfileKey + ", status " + assay.AnalysisResult.AssayStatus + ", release " + assay.ReleaseStatus);
+                text.AppendLine("Assay: " + assayProfileKey + ", status " + assay.AnalysisResult.AssayStatus.FirstDeclaredName() + ", release " + assay.ReleaseStatus.FirstDeclaredName());
                 foreach (var sample in assay.Samples)
                 {
                     text.AppendLine("Sample " + sample.SampleId + " in tube(s) " + string.Join(",", sample.TubePositions) + (sample.SampleRelease.DateofRelease == null ? ", not released" : ", released " + sample.SampleRelease.DateofRelease.Value.ToString("u")));

@@ -46,6 +46,11 @@ namespace Ident.ResultExplorer.Tests
                     Assert.Equal(samples, fromRgam.Assays[0].Samples.Select(s => s.SampleId));
                     Assert.Equal(samples, fromRex.Assays[0].Samples.Select(s => s.SampleId));
                     Assert.Equal(new[] { name, name }, new[] { fromRgam.Name, fromRex.Name });
+
+                    // Each status is written under its first declared name (the import marks assays for review: Pending).
+                    var rex = File.ReadAllText(this.Sample("export/" + name + ".rex"));
+                    Assert.Contains(name == RunA ? "ReleaseStatus=\"Released\"" : "ReleaseStatus=\"LocalOnly\"", rex);
+                    Assert.Contains("AssayStatus=\"Pending\"", rex);
                 }
             }
         }

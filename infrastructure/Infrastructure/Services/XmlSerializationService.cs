@@ -10,6 +10,7 @@ namespace Ident.Infrastructure.Services
     using System.Xml;
     using Ident.Infrastructure.Exceptions;
     using Ident.Infrastructure.Resources;
+    using Ident.ObjectModel.DataTypes;
     using Ralsatra.ApplicationFramework.Internationalization;
 
     /// <summary>
@@ -229,6 +230,8 @@ namespace Ident.Infrastructure.Services
                     return XmlConvert.ToString(span);
                 case bool flag:
                     return XmlConvert.ToString(flag);
+                case Enum named:
+                    return named.FirstDeclaredName();
                 default:
                     return Convert.ToString(value, CultureInfo.InvariantCulture);
             }

@@ -9,7 +9,7 @@ namespace Ralsatra.ApplicationFramework.Internationalization
 
     /// <summary>
     /// Translates the values of <typeparamref name="T"/> by the <see cref="EnumTranslationAttribute"/>
-    /// on each value; a value without one is shown by its name.
+    /// on each value; a value without one is shown by its (first declared) name.
     /// </summary>
     public class EnumTranslator<T>
     {
@@ -20,10 +20,12 @@ namespace Ralsatra.ApplicationFramework.Internationalization
 
         public ValueTranslation<T> Translate(T value)
         {
-            var attribute = typeof(T).GetField(value.ToString())?.GetCustomAttribute<EnumTranslationAttribute>();
+            // A value with several names is shown under its first declared one.
+            var field = typeof(T).GetFields(BindingFlags.Public | BindingFlags.Static).FirstOrDefault(f => f.GetValue(null).Equals(value));
+            var attribute = field?.GetCustomAttribute<EnumTranslationAttribute>();
             if (attribute == null)
             {
-                return new ValueTranslation<T>(value, new FixedValueRalsatraMessage(value.ToString()));
+                return new ValueTranslation<T>(value, new FixedValueRalsatraMessage(field?.Name ?? value.ToString()));
             }
 
             var resourceManager = (ResourceManager)attribute.ResourceType.GetProperty("ResourceManager", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);

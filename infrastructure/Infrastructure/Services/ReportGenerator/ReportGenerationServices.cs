@@ -12,6 +12,7 @@ namespace Ident.Infrastructure.Services.ReportGenerator
     using Ident.Infrastructure.Resources;
     using Ident.Infrastructure.TransferObjects;
     using Ident.ObjectModel.AuditTrail;
+    using Ident.ObjectModel.DataTypes;
     using Microsoft.Practices.Composite.Events;
     using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
     using Ralsatra.ApplicationFramework.Foundation.Exceptions;
@@ -87,8 +88,8 @@ namespace Ident.Infrastructure.Services.ReportGenerator
                         {
                             ["Name"] = a.AssayProfileName,
                             ["Version"] = a.AssayProfileVersion.ToString(),
-                            ["Status"] = a.AnalysisResult.AssayStatus,
-                            ["ReleaseStatus"] = a.ReleaseStatus,
+                            ["Status"] = a.AnalysisResult.AssayStatus.FirstDeclaredName(),
+                            ["ReleaseStatus"] = a.ReleaseStatus.FirstDeclaredName(),
                         });
                     }
 
