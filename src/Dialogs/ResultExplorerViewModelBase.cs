@@ -370,6 +370,7 @@ namespace Ident.ResultExplorer.Dialogs
 
         private void ShowAssayFilter()
         {
+            this.TryDeactivateViewModel(currentViewModel);
             this.ReleaseCurrentViewModel();
 
             this.filterAndResultViewModel = this.Container.Resolve<IFilterAndResultViewModel>();
@@ -382,7 +383,7 @@ namespace Ident.ResultExplorer.Dialogs
 
         private void ShowAssaysDialog(IEnumerable<AssayTO> assayList)
         {
-            // The current view is deactivated before release here, unlike in ShowAssayFilter.
+            // The current view is deactivated before release here, as in ShowAssayFilter.
             this.TryDeactivateViewModel(currentViewModel);
             this.ReleaseCurrentViewModel();
 

@@ -221,8 +221,8 @@ namespace Ident.ResultExplorer.Dialogs
             {
                 this.assayProfile = this.approvalController.GetAssayProfileOfAssayTO(this.assayTO, this.mergedExperiment);
                 this.mergedExperiment.MergedRunProfile = this.assayProfile.RunProfile;
+                this.pluginPlotsAndResultsViewModel?.Initialize(this.assayProfile, this.mergedExperiment, this.environment.Value, this.assayTO.Id);
             }
-            this.pluginPlotsAndResultsViewModel.Initialize(this.assayProfile, this.mergedExperiment, this.environment.Value, this.assayTO.Id);
         }
         #endregion
 

@@ -218,13 +218,12 @@ namespace Ident.ResultExplorer.Services
       /// <param name="assay">The assay.</param>
       private static void GetAssayProfilePluginDetails(IList<AssayProfile> allAssayProfiles, AssayTO assay)
       {
-         // A profile is matched by both name and version; if none exists, assayProfile is null and
-         // the next lines throw, which fails the whole retrieval.
+         // A profile is matched by both name and version; if none exists, assayProfile is null.
          AssayProfile assayProfile = allAssayProfiles.Where(a => a.Name == assay.Name && a.Version == assay.Version).FirstOrDefault();
          var pluginManager = ServiceLocator.Current.GetInstance<IPluginManager>();
-         // A run is marked outdated when no loaded plugin carries the profile's plugin key.
-         assay.IsPluginOutdated = !pluginManager.AllPlugins.Any(p => p.PluginKey == assayProfile.PluginKey);
-         assay.PluginName = assayProfile.PluginKey.Name;
+         // A run is marked outdated when it has no profile or no loaded plugin carries the profile's plugin key.
+         assay.IsPluginOutdated = assayProfile == null || !pluginManager.AllPlugins.Any(p => p.PluginKey == assayProfile.PluginKey);
+         assay.PluginName = assayProfile?.PluginKey.Name;
       }
 
       private static IList<AssayProfile> GetAllAssayProfiles(ApplicationMode appMode)

@@ -36,6 +36,7 @@ namespace Ident.ResultExplorer.Tests
             // The assay tab of run B in the approval list loads the same and hands it to the plug-in's view model.
             var tab = this.Resolve<SelectedAssayTabViewModel>();
             tab.Initialize(listed[RunB], Environmental.Unreleased);
+            tab.Reset(); // before the plug-in's view model is there
             tab.Prepare(new RegionManager(), "SelectedAssayRegion", true);
             tab.Activate();
 

@@ -107,6 +107,10 @@ namespace Ident.ResultExplorer.Tests
             this.Resolve<IAssayProfileRepository>().SaveOrUpdate(profile);
             Assert.Null(this.Import(this.Variant(RunA, "Run_Old", e => e.Assays[0].AssayProfileVersion.MinorVersion = 3)).Error);
 
+            // A run whose profile was removed after the import.
+            Assert.Null(this.Import(this.Variant(RunA, "Run_Gone", e => { })).Error);
+            this.Stored("Run_Gone").Assays[0].AssayProfileVersion.MinorVersion = 9;
+
             var controller = this.Resolve<IAssayRetrievalController>();
             controller.SetAssayFilterOptions(MayFilter(), Environmental.Released);
             var assays = controller.RetrieveReleasedAssays(ApplicationModes.Closed, out _).ToDictionary(a => a.ExperimentName);
@@ -116,8 +120,9 @@ namespace Ident.ResultExplorer.Tests
             Assert.Equal("SERVICE-7", assays[RunA + "_2"].OperatorFullName);
             Assert.Equal("Jane Doe", assays[RunA + "_3"].OperatorFullName);
             Assert.Null(assays[RunA + "_4"].OperatorFullName);
-            Assert.All(assays.Values, a => Assert.Equal("QuantAnalysis", a.PluginName));
-            Assert.Equal(new[] { "Run_Old" }, assays.Values.Where(a => a.IsPluginOutdated).Select(a => a.ExperimentName));
+            Assert.Null(assays["Run_Gone"].PluginName);
+            Assert.All(assays.Values.Where(a => a.ExperimentName != "Run_Gone"), a => Assert.Equal("QuantAnalysis", a.PluginName));
+            Assert.Equal(new[] { "Run_Gone", "Run_Old" }, assays.Values.Where(a => a.IsPluginOutdated).Select(a => a.ExperimentName).OrderBy(n => n));
         }
 
         [Fact]

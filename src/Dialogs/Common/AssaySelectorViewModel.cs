@@ -120,7 +120,8 @@ namespace Ident.ResultExplorer.Dialogs.Common
                 EventAggregator.GetEvent<AssayHasBeenEditedEvent>().Subscribe(OnAssayHasBeenEditedEvent);
                 EventAggregator.GetEvent<ApprovalAssayValidationChangedEvent>().Subscribe(OnApprovalAssayValidationChangedEvent);
                 // This subscription goes through a freshly resolved aggregator and is removed only
-                // in OnRelease, not in OnDeactivate.
+                // in OnRelease, not in OnDeactivate; an earlier activation's one is dropped first.
+                Container.Resolve<IEventAggregator>().GetEvent<PersistenceCheckEvent>().Unsubscribe(OnPersistenceCheck);
                 Container.Resolve<IEventAggregator>().GetEvent<PersistenceCheckEvent>().Subscribe(OnPersistenceCheck);
             }
         }
@@ -680,13 +681,12 @@ namespace Ident.ResultExplorer.Dialogs.Common
             }
             else
             {
-                // This path relies on the ViewModelStateChanged handler still being subscribed,
-                // which only happens when some locks were not acquired.
                 _lostLocks.Add(lostLock);
                 // State could be Hidden because of Lazy Tabs feature. 
                 // If we check IsActive property it would be false and message won't be shown.
                 // Therefore set it false and show the message in OnViewModelStateChanged event handler.
                 _lostLocksNotified = false;
+                ViewModelStateChanged += OnViewModelStateChanged;
             }
 
             ReevaluateCommandsCanExecute();
@@ -1403,7 +1403,8 @@ namespace Ident.ResultExplorer.Dialogs.Common
         private void OnReportDataCommand(EmptyCommandArgument parameter)
         {
             // Subscribed before publishing so that a deleted-experiment notice from the report
-            // flow closes those tabs; the handler unsubscribes itself.
+            // flow closes those tabs; the handler unsubscribes itself, and an earlier report's one is dropped first.
+            Container.Resolve<IEventAggregator>().GetEvent<CloseAssaysOfDeletedExperimentEvent>().Unsubscribe(OnCloseAssaysOfDeletedExperimentEvent);
             Container.Resolve<IEventAggregator>().GetEvent<CloseAssaysOfDeletedExperimentEvent>().Subscribe(OnCloseAssaysOfDeletedExperimentEvent);
             if (IsExperimentExists(SelectedAssay.ExperimentName))
             {
@@ -1490,16 +1491,14 @@ namespace Ident.ResultExplorer.Dialogs.Common
                 msg1 = saveDialog.SelectedPath;
             }
 
-            // Closed mode stores the path under its own entry and every other mode uses the UDT
-            // entry, while the read above picks UDT only for UserDefinedTest. Other modes
-            // therefore read one entry and write another.
-            if (sessionController.CurrentSession.Mode.Equals(ApplicationModes.Closed))
+            // The path is stored under the entry that the read above picks.
+            if (sessionController.CurrentSession.Mode.Equals(ApplicationModes.UserDefinedTest))
             {
-                 _mruService.PathForExportedExperimentsForClosedMode = msg1;
+                _mruService.PathForExportedExperimentsForUDTMode = msg1;
             }
             else
             {
-                _mruService.PathForExportedExperimentsForUDTMode = msg1;
+                 _mruService.PathForExportedExperimentsForClosedMode = msg1;
             }
 
             IEventAggregator eventAggregator = Container.Resolve<IEventAggregator>();
@@ -1681,6 +1680,10 @@ namespace Ident.ResultExplorer.Dialogs.Common
             if (args.Error != null && args.Error.IsOrContainsExceptionOfType<PersistenceException>())
             {
                 throw new PersistenceException(new FixedValueRalsatraMessage(Ident.ResultExplorer.Resources.TechnicalMessages.Persistence_Error), args.Error);
+            }
+            if (args.Error != null)
+            {
+                Container.Resolve<IErrorDialogViewModel>().ShowError(args.Error.MessageWrapper, Ident.ResultExplorer.Resources.Labels.ErrorCaption);
             }
             if (args.InformationSuccessFullExperiment.Count > 0)
             {

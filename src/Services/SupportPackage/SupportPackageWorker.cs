@@ -355,6 +355,7 @@ namespace Ident.ResultExplorer.Services.SupportPackage
                 // optimistic lock failure.
                 if (this.Experiment == null)
                 {
+                    eventAggregator.GetEvent<RexFileExportCompletedEvent>().Unsubscribe(this.OnRexFileExportCompleted);
                     return false;
                 }
                 var assayKeys = this.Experiment.Assays.Select(k => k.AssayProfileKey);
@@ -686,7 +687,7 @@ namespace Ident.ResultExplorer.Services.SupportPackage
             {
                 // With no audit messages, the window collapses to the run start time; the log
                 // copies then cover a zero-length window.
-                this.AuditTrailStartTime = this.AuditTrailEndTime = this.Experiment.RunResult.StartTime; 
+                this.AuditTrailStartTime = this.AuditTrailEndTime = this.Experiment.RunResult.StartTime.ToLocalTime();
             }
 
             this.SetFilterForAuditTrailReport(filter);
@@ -1159,10 +1160,9 @@ namespace Ident.ResultExplorer.Services.SupportPackage
                     if (DateTime.TryParse(strArray[0], out logDate))
                     {
                         TimeSpan logTime;
-                        // A line with no space gives a one-element array, so indexing part 1
-                        // throws. The exception reaches CreateLogFiles through the task results
-                        // and is reported there as a log file error.
-                        if (TimeSpan.TryParse(strArray[1], out logTime))
+                        // A line with no space has no part 1 and is treated like one whose part 1
+                        // is not a time.
+                        if (strArray.Length > 1 && TimeSpan.TryParse(strArray[1], out logTime))
                         {
                             // Date and time are combined before comparing, e.g. date 2020-03-01
                             // plus 14:05:09 gives 2020-03-01 14:05:09, compared against local

@@ -761,13 +761,13 @@ namespace Ident.ResultExplorer.Dialogs.Common.FilterView
                 filterValidationResults.AddResult(dateFromLaterThanDateToResult);
             }
 
-            if (this.FilterTO.DateFrom != null && this.FilterTO.DateFrom < new DateTime(2000, 1, 1).ToUniversalTime())
+            if (this.FilterTO.DateFrom != null && this.FilterTO.DateFrom < systemConstantsService.MinFilterDate.ToUniversalTime())
             {
                 ValidationResult dataFromTooEarlyResult = new ValidationResult(new RalsatraMessage(ErrorMessages.MessageKeys.AssayFilterValidation_StartDateTooEarly, systemConstantsService.MinFilterDate.ToShortDateString()), null, "DateFrom", null, null);
                 filterValidationResults.AddResult(dataFromTooEarlyResult);
             }
 
-            if (this.FilterTO.DateTo != null && this.FilterTO.DateTo < new DateTime(2000, 1, 1))
+            if (this.FilterTO.DateTo != null && this.FilterTO.DateTo < systemConstantsService.MinFilterDate.ToUniversalTime())
             {
                 ValidationResult dataToTooEarlyResult = new ValidationResult(new RalsatraMessage(ErrorMessages.MessageKeys.AssayFilterValidation_EndDateTooEarly, systemConstantsService.MinFilterDate.ToShortDateString()), null, "DateTo", null, null);
                 filterValidationResults.AddResult(dataToTooEarlyResult);

@@ -458,7 +458,7 @@ namespace Ident.ResultExplorer.Dialogs.Common.ResultView
             else
             {
                 DisplayAssayList(args.AssayList);
-                count = args.AssayList.Count;
+                count = lvQueriedAssays.Count;
 
                 if (FilterResultCollectionView.IsEmpty && args.InformIfNoMatchesFound)
                 {
@@ -908,12 +908,12 @@ namespace Ident.ResultExplorer.Dialogs.Common.ResultView
                                 catch (ObjectNotFoundException ex)
                                 {
                                     HandleConcurrencyException(experimentRepository, experimentToRemove.Key, ex);
-                                    return;
+                                    continue;
                                 }
                                 catch (StaleObjectStateException ex)
                                 {
                                     HandleConcurrencyException(experimentRepository, experimentToRemove.Key, ex);
-                                    return;
+                                    continue;
                                 }
                             }
                             else
@@ -950,7 +950,7 @@ namespace Ident.ResultExplorer.Dialogs.Common.ResultView
                     throw ex;
                 }
             }
-            catch (StaleObjectStateException)
+            catch (StaleObjectStateException e) when (e != ex)
             {
                 // a stale object state arising here is ignored
                 // this is a safety barrier for endless recursion
